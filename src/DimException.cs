@@ -20,7 +20,7 @@ namespace com.minonex.dim
 		
 		[JavaFlags(4227077)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-		public override System.Object MemberwiseClone()
+		public new System.Object MemberwiseClone()
 		{
 			// Runs the runtime's clone check first, so a CloneNotSupportedException can surface
 			// before the shallow copy.

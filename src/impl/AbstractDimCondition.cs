@@ -95,7 +95,7 @@ namespace com.minonex.dim.impl {
 	        catch (Exception e) {
 	            Exception t__;
 	            t__ = e;
-	            handleAsDuplicateKeyException(t__);
+	            handleAsDuplicateKeyException(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t__));
 	        }
 	    } //setId
 

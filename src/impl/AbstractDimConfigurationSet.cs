@@ -202,6 +202,29 @@ namespace com.minonex.dim.impl {
 
 
 	    /// <summary>
+	    /// A parsed set must carry a uuid. It is registered with the uuid cache, as setUuid does,
+	    /// so a malformed or repeated uuid fails the parse.
+	    /// </summary>
+	    public override void validateParse(IDimXmlNode baseNode) {
+	        //throws DimParseException {
+	        if ((uuid == null) || (uuid.Trim().Length == 0)) {
+	            throw new DimParseException(
+	                 LocalizedStringResolver.resolve(
+	                   com.minonex.dim.i18n.DimResourcesConst.NAME,
+	                   com.minonex.dim.i18n.DimResourcesConst.PARSE_ERROR_MISSING_ATTRIBUTE,
+	                   new String[] { baseNode.getLocalName(), "uuid" }));
+	        } //if
+
+	        try {
+	            getUuidCache().addUuid(uuid, "uuid");
+	        }
+	        catch (Exception e) {
+	            throw new DimParseException(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(e));
+	        } //try
+	    } //validateParse
+
+
+	    /// <summary>
 	    /// base.delete runs first, then the uuid is released and every language, platform and
 	    /// condition-set reference held by this set is dropped.
 	    /// </summary>
@@ -262,7 +285,7 @@ namespace com.minonex.dim.impl {
 	        catch (Exception e) {
 	            Exception t__;
 	            t__ = e;
-	            handleAsDuplicateKeyException(t__);
+	            handleAsDuplicateKeyException(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t__));
 	        }
 	    } //setUuid
 
@@ -304,7 +327,7 @@ namespace com.minonex.dim.impl {
 	        catch (Exception e) {
 	            Exception t__;
 	            t__ = e;
-	            handleAsThrowable(t__);
+	            handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t__));
 	        }
 	    } //setConditionSet
 
@@ -320,7 +343,7 @@ namespace com.minonex.dim.impl {
 	        catch (Exception e) {
 	            Exception t__;
 	            t__ = e;
-	            handleAsThrowable(t__);
+	            handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t__));
 	            return null;
 	        }
 	    } //getConditionSet
@@ -351,7 +374,7 @@ namespace com.minonex.dim.impl {
 	        catch (Exception e) {
 	            Exception t__;
 	            t__ = e;
-	            handleAsThrowable(t__);
+	            handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t__));
 	        }
 	    } //removeConditionSet
 
@@ -379,7 +402,7 @@ namespace com.minonex.dim.impl {
 	        catch (Exception e) {
 	            Exception t__;
 	            t__ = e;
-	            handleAsThrowable(t__);
+	            handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t__));
 	        }
 	    } //addSupportedLanguage
 
@@ -395,7 +418,7 @@ namespace com.minonex.dim.impl {
 	        catch (Exception e) {
 	            Exception t__;
 	            t__ = e;
-	            handleAsThrowable(t__);
+	            handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t__));
 	            return null;
 	        }
 	    } //getSupportedLanguages
@@ -415,7 +438,7 @@ namespace com.minonex.dim.impl {
 	        catch (Exception e) {
 	            Exception t__;
 	            t__ = e;
-	            handleAsThrowable(t__);
+	            handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t__));
 	        }
 	    } //removeSupportedLanguage
 
@@ -435,7 +458,7 @@ namespace com.minonex.dim.impl {
 	        catch (Exception e) {
 	            Exception t__;
 	            t__ = e;
-	            handleAsThrowable(t__);
+	            handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t__));
 	        }
 	    } //removeAllSupportedLanguages
 
@@ -457,7 +480,7 @@ namespace com.minonex.dim.impl {
 	        catch (Exception e) {
 	            Exception t__;
 	            t__ = e;
-	            handleAsThrowable(t__);
+	            handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t__));
 	        }
 	    } //addSupportedPlatform
 
@@ -473,7 +496,7 @@ namespace com.minonex.dim.impl {
 	        catch (Exception e) {
 	            Exception t__;
 	            t__ = e;
-	            handleAsThrowable(t__);
+	            handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t__));
 	            return null;
 	        }
 	    } //getSupportedPlatforms
@@ -493,7 +516,7 @@ namespace com.minonex.dim.impl {
 	        catch (Exception e) {
 	            Exception t__;
 	            t__ = e;
-	            handleAsThrowable(t__);
+	            handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t__));
 	        }
 	    } //removeSupportedPlatform
 
@@ -512,7 +535,7 @@ namespace com.minonex.dim.impl {
 	        catch (Exception e) {
 	            Exception t__;
 	            t__ = e;
-	            handleAsThrowable(t__);
+	            handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t__));
 	        }
 	    } //removeAllSupportedPlatforms
 

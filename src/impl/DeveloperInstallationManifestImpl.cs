@@ -1814,6 +1814,53 @@ namespace com.minonex.dim.impl
             return relativePath;
         }
 
+        /**
+         * Makes a path relative to a build variable. A path that is empty or starts with a build variable already is
+         * returned unchanged. Of the build variables whose test value the path lies under, or under one of whose
+         * parents it lies, the one needing the fewest "/.." steps is taken. With none, a new variable named after
+         * suggestedBaseName (with a number added while the name is taken) is created when allowed, its test value the
+         * path's directory. Otherwise the path is made relative to the manifest's own directory, as
+         * resolveRelativePath reads a relative path.
+         */
+        private string generateRelativePathInternal(string path, bool allowVariableCreation, string suggestedBaseName, bool enforceCaseSensitivity)
+        {
+            if (path == null || StringImpl.length(StringImpl.trim(path)) == 0 || this.startsWithBuildVariable(path))
+                return path;
+
+            string bestPath = null;
+            int bestClimbs = int.MaxValue;
+            IDimBuildVariable[] variables = this.getBuildVariables();
+            for (int i = 0; i < variables.Length; i++)
+            {
+                string candidate = this.determineRelativePath(path, variables[i].getTestValue(), variables[i].getName(), enforceCaseSensitivity);
+                if ((object)candidate != (object)path && this.startsWithBuildVariable(candidate))
+                {
+                    int climbs = (StringImpl.length(candidate) - StringImpl.length(candidate.Replace("/..", ""))) / 3;
+                    if (climbs < bestClimbs)
+                    {
+                        bestPath = candidate;
+                        bestClimbs = climbs;
+                    }
+                }
+            }
+            if (bestPath != null)
+                return bestPath;
+
+            string directory = DimFileUtils.getParent(path);
+            if (allowVariableCreation && directory != null)
+            {
+                string name = suggestedBaseName;
+                for (int n = 2; this.getBuildVariable(name) != null; n++)
+                    name = suggestedBaseName + n;
+                this.createBuildVariable(name, directory);
+                return this.determineRelativePath(path, directory, name, enforceCaseSensitivity);
+            }
+
+            if (this.fileName != null && StringImpl.length(StringImpl.trim(this.fileName)) > 0)
+                return this.determineRelativePath(path, DimFileUtils.getParent(this.fileName), null, enforceCaseSensitivity);
+            return path;
+        }
+
         private bool isPathSeparator(char testChar)
         {
             if (testChar == '/' || testChar == '\\')

@@ -11,9 +11,9 @@ namespace com.minonex.dim.impl
 	using IDimXmlNode = com.minonex.dim.factory.IDimXmlNode;
 	using IDimXmlTextWriter = com.minonex.dim.factory.IDimXmlTextWriter;
 	using ReferenceUtil = com.minonex.dim.util.ReferenceUtil;
-	using JavaFlags = com.ms.vjsharp.cor.JavaFlags;
-	using JavaInterfaces = com.ms.vjsharp.cor.JavaInterfaces;
-	using JavaThrownExceptions = com.ms.vjsharp.cor.JavaThrownExceptions;
+	using JavaFlags = com.ms.vjsharp.cor.JavaFlagsAttribute;
+	using JavaInterfaces = com.ms.vjsharp.cor.JavaInterfacesAttribute;
+	using JavaThrownExceptions = com.ms.vjsharp.cor.JavaThrownExceptionsAttribute;
 	using Throwable = java.lang.Throwable;
 	using IllegalArgumentException = java.lang.IllegalArgumentException;
 	using ThrowableWrapper = com.ms.vjsharp.lang.ThrowableWrapper;

@@ -11,7 +11,6 @@ namespace com.minonex.dim.impl
 	using IDimXmlNode = com.minonex.dim.factory.IDimXmlNode;
 	using DimWriteException = com.minonex.dim.factory.DimWriteException;
 	using IDimXmlTextWriter = com.minonex.dim.factory.IDimXmlTextWriter;
-	using LocalizedStringResolver = com.minonex.dim.i18n.LocalizedStringResolver;
 
 	/// <summary> 
 	/// Implementation for the IDimDynamicFileSource.  The dynamic file source
@@ -23,6 +22,8 @@ namespace com.minonex.dim.impl
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public class DimDynamicFileSourceImpl : AbstractDimObject, IDimDynamicFileSource
 	{
+public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
+
 		/// <summary>
 		/// An empty source path is the starting value, and write always emits a sourcePath element
 		/// even when it is empty.

@@ -9,7 +9,6 @@ namespace com.minonex.dim.impl
 	using IDimXmlNode = com.minonex.dim.factory.IDimXmlNode;
 	using DimWriteException = com.minonex.dim.factory.DimWriteException;
 	using IDimXmlTextWriter = com.minonex.dim.factory.IDimXmlTextWriter;
-	using LocalizedStringResolver = com.minonex.dim.i18n.LocalizedStringResolver;
 
 	[System.Runtime.InteropServices.ComVisible(false)]
 	[vjsharp.cor.JavaInterfaces(
@@ -17,6 +16,8 @@ namespace com.minonex.dim.impl
 	[vjsharp.cor.JavaFlags(32)]
 	public class DimEmptyDirectoryImpl : AbstractDimObject, IDimEmptyDirectory
 	{
+public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
+
 		/// <summary>
 		/// This field is never assigned, so it stays null, and new objects start with comments set
 		/// to null.

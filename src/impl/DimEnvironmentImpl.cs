@@ -11,7 +11,6 @@ namespace com.minonex.dim.impl
 	using IDimXmlNode = com.minonex.dim.factory.IDimXmlNode;
 	using DimWriteException = com.minonex.dim.factory.DimWriteException;
 	using IDimXmlTextWriter = com.minonex.dim.factory.IDimXmlTextWriter;
-	using LocalizedStringResolver = com.minonex.dim.i18n.LocalizedStringResolver;
 	using UIDUtil = com.minonex.dim.util.UIDUtil;
 
 	/// <summary> 

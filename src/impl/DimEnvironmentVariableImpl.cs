@@ -15,17 +15,17 @@ namespace com.minonex.dim.impl
 	[JavaInterfaces("1;com/minonex/dim/IDimEnvironmentVariable;")]
 	public class DimEnvironmentVariableImpl : com.minonex.dim.impl.AbstractDimObject, com.minonex.dim.IDimEnvironmentVariable
 	{
-		private static readonly com.minonex.dim.impl.EnvironmentVariableType DEFAULT_TYPE_VALUE;
+		private static readonly com.minonex.dim.EnvironmentVariableType DEFAULT_TYPE_VALUE;
 
-		private static readonly com.minonex.dim.impl.EnvironmentVariableOperationType DEFAULT_OPERATION_VALUE;
+		private static readonly com.minonex.dim.EnvironmentVariableOperationType DEFAULT_OPERATION_VALUE;
 
 		private System.String name;
 
 		private System.String value;
 
-		private com.minonex.dim.impl.EnvironmentVariableType type;
+		private com.minonex.dim.EnvironmentVariableType type;
 
-		private com.minonex.dim.impl.EnvironmentVariableOperationType operation;
+		private com.minonex.dim.EnvironmentVariableOperationType operation;
 
 		[JavaFlags(0x4)]
 		public DimEnvironmentVariableImpl(com.minonex.dim.impl.DeveloperInstallationManifestImpl dim, com.minonex.dim.impl.AbstractDimObject parent) : this("", "", dim, parent)
@@ -68,28 +68,28 @@ namespace com.minonex.dim.impl
 					System.String value = attribute.getValue();
 					// Only the exact XML strings of USER and SYSTEM are accepted; anything else,
 					// including a change of case, fails the parse.
-					if (com.minonex.dim.impl.EnvironmentVariableType.USER.getXmlString().Equals(value))
-						type = com.minonex.dim.impl.EnvironmentVariableType.USER;
-					else if (com.minonex.dim.impl.EnvironmentVariableType.SYSTEM.getXmlString().Equals(value))
-						type = com.minonex.dim.impl.EnvironmentVariableType.SYSTEM;
+					if (com.minonex.dim.EnvironmentVariableType.USER.getXmlString().Equals(value))
+						type = com.minonex.dim.EnvironmentVariableType.USER;
+					else if (com.minonex.dim.EnvironmentVariableType.SYSTEM.getXmlString().Equals(value))
+						type = com.minonex.dim.EnvironmentVariableType.SYSTEM;
 					else
-						throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[]{aName, val}));
+						throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[]{aName, val}));
 				}
 				else if ("operation".Equals(aName))
 				{
 					System.String value = attribute.getValue();
 					// The operation must match one of the four XML strings exactly; any other text
 					// fails the parse.
-					if (com.minonex.dim.impl.EnvironmentVariableOperationType.APPEND.getXmlString().Equals(value))
-						operation = com.minonex.dim.impl.EnvironmentVariableOperationType.APPEND;
-					else if (com.minonex.dim.impl.EnvironmentVariableOperationType.PREPEND.getXmlString().Equals(value))
-						operation = com.minonex.dim.impl.EnvironmentVariableOperationType.PREPEND;
-					else if (com.minonex.dim.impl.EnvironmentVariableOperationType.REPLACE.getXmlString().Equals(value))
-						operation = com.minonex.dim.impl.EnvironmentVariableOperationType.REPLACE;
-					else if (com.minonex.dim.impl.EnvironmentVariableOperationType.DELETE.getXmlString().Equals(value))
-						operation = com.minonex.dim.impl.EnvironmentVariableOperationType.DELETE;
+					if (com.minonex.dim.EnvironmentVariableOperationType.APPEND.getXmlString().Equals(value))
+						operation = com.minonex.dim.EnvironmentVariableOperationType.APPEND;
+					else if (com.minonex.dim.EnvironmentVariableOperationType.PREPEND.getXmlString().Equals(value))
+						operation = com.minonex.dim.EnvironmentVariableOperationType.PREPEND;
+					else if (com.minonex.dim.EnvironmentVariableOperationType.REPLACE.getXmlString().Equals(value))
+						operation = com.minonex.dim.EnvironmentVariableOperationType.REPLACE;
+					else if (com.minonex.dim.EnvironmentVariableOperationType.DELETE.getXmlString().Equals(value))
+						operation = com.minonex.dim.EnvironmentVariableOperationType.DELETE;
 					else
-						throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[]{aName, val}));
+						throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[]{aName, val}));
 				}
 			}
 			java.util.Enumeration children = node.children();
@@ -110,11 +110,11 @@ namespace com.minonex.dim.impl
 			// whitespace-only name is rejected here, as it is in setName and
 			// createEnvironmentVariable.
 			if ((System.Object) uuid == null || uuid.Trim().Length == 0)
-				throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new System.String[]{node.getLocalName(), "name"}));
+				throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new System.String[]{node.getLocalName(), "name"}));
 			// An empty value is accepted; only a missing "value" child fails. This matches
 			// setValue, which rejects null but not "".
 			if ((System.Object) val == null)
-				throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new System.String[]{node.getLocalName(), "value"}));
+				throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new System.String[]{node.getLocalName(), "value"}));
 			// The name and value are applied only after both checks pass, so a failed parse never
 			// leaves a half-set name and value.
 			configureObject(uuid, val);
@@ -132,7 +132,7 @@ namespace com.minonex.dim.impl
 			try
 			{
 				if ((System.Object) name == null || name.Trim().Length == 0)
-					throw new java.lang.IllegalArgumentException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.String[]{"name"}));
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.String[]{"name"}));
 				// Setting the same name again is a no-op, so an object never collides with its own
 				// key.
 				if (!name.Equals(this.name))
@@ -165,7 +165,7 @@ namespace com.minonex.dim.impl
 			try
 			{
 				if ((System.Object) value == null)
-					throw new java.lang.IllegalArgumentException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"value"}));
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"value"}));
 				this.value = value;
 			}
 			catch (System.Exception e_)
@@ -177,18 +177,18 @@ namespace com.minonex.dim.impl
 			}
 		}
 		
-		public virtual com.minonex.dim.impl.EnvironmentVariableType getType()
+		public virtual com.minonex.dim.EnvironmentVariableType getType()
 		{
 			return type;
 		}
 		
-		public virtual void  setType(com.minonex.dim.impl.EnvironmentVariableType type)
+		public virtual void  setType(com.minonex.dim.EnvironmentVariableType type)
 		{
 			java.lang.Throwable throwable;
 			try
 			{
 				if (type == null)
-					throw new java.lang.IllegalArgumentException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"type"}));
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"type"}));
 				this.type = type;
 			}
 			catch (System.Exception e_)
@@ -198,18 +198,18 @@ namespace com.minonex.dim.impl
 			}
 		}
 		
-		public virtual com.minonex.dim.impl.EnvironmentVariableOperationType getOperation()
+		public virtual com.minonex.dim.EnvironmentVariableOperationType getOperation()
 		{
 			return operation;
 		}
 		
-		public virtual void  setOperation(com.minonex.dim.impl.EnvironmentVariableOperationType operation)
+		public virtual void  setOperation(com.minonex.dim.EnvironmentVariableOperationType operation)
 		{
 			java.lang.Throwable throwable;
 			try
 			{
 				if (operation == null)
-					throw new java.lang.IllegalArgumentException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"operation"}));
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"operation"}));
 				this.operation = operation;
 			}
 			catch (System.Exception e_)

@@ -105,7 +105,7 @@ namespace com.minonex.dim.impl
 				// An associatedFile attribute that is present but blank is an error rather than
 				// being read as "no file".
 				if ((System.Object) value == null || value.Trim().Length == 0)
-					throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyAttribute", new System.String[]{getElementName(), "associatedFile"}));
+					throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyAttribute", new System.String[]{getElementName(), "associatedFile"}));
 				// During parsing only the refId is known, so the reference is queued and the file
 				// object is resolved later through getAssociatedFileInternal.
 				getFileCache().queueFileReference(value, this);
@@ -165,7 +165,7 @@ namespace com.minonex.dim.impl
 			try
 			{
 				if (file == null)
-					throw new java.lang.IllegalArgumentException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"file"}));
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"file"}));
 				System.String fileRefId = file.getRefId();
 				// A file with no refId gets a fresh one, because the association is stored and
 				// written by refId.
@@ -254,9 +254,9 @@ namespace com.minonex.dim.impl
 			try
 			{
 				if ((System.Object) name == null || name.Trim().Length == 0)
-					throw new java.lang.IllegalArgumentException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.String[]{"name"}));
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.String[]{"name"}));
 				if ((System.Object) value == null)
-					throw new java.lang.IllegalArgumentException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"value"}));
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"value"}));
 				DimEnvironmentVariableImpl newVar = new DimEnvironmentVariableImpl(name, value, getDimImpl(), this);
 				// store throws DuplicateKeyException when the name is already used, and then the
 				// new object is not returned.
@@ -272,7 +272,7 @@ namespace com.minonex.dim.impl
 		}
 		
 		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
-		public virtual com.minonex.dim.IDimEnvironmentVariable createEnvironmentVariable(System.String name, System.String value, com.minonex.dim.impl.EnvironmentVariableType type, com.minonex.dim.impl.EnvironmentVariableOperationType operation)
+		public virtual com.minonex.dim.IDimEnvironmentVariable createEnvironmentVariable(System.String name, System.String value, com.minonex.dim.EnvironmentVariableType type, com.minonex.dim.EnvironmentVariableOperationType operation)
 		{
 			java.lang.Throwable throwable;
 			try
@@ -298,7 +298,7 @@ namespace com.minonex.dim.impl
 			try
 			{
 				if ((System.Object) name == null || name.Trim().Length == 0)
-					throw new java.lang.IllegalArgumentException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.String[]{"name"}));
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.String[]{"name"}));
 				return (com.minonex.dim.IDimEnvironmentVariable)this.variableCache.retrieve(name);
 			}
 			catch (System.Exception e_)

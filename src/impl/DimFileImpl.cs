@@ -13,6 +13,8 @@ namespace com.minonex.dim.impl
 	[JavaFlags(32), JavaInterfaces("1;com/minonex/dim/IDimFile;"), ComVisible(false)]
 	public class DimFileImpl : AbstractDimObject, IDimFile
 	{
+public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
+
 		/// <summary>
 		/// Left null, so a new file has no refId and is left out of the refId cache until one is
 		/// set.

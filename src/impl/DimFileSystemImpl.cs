@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 namespace com.minonex.dim.impl
 {
-	using LocalizedStringResolver = com.minonex.util.LocalizedStringResolver;
 	using UIDUtil = com.minonex.dim.util.UIDUtil;
 	using ReferenceUtil = com.minonex.dim.util.ReferenceUtil;
 	using IDimXmlNode = com.minonex.dim.factory.IDimXmlNode;

@@ -1,9 +1,9 @@
+using java.lang;
 namespace com.minonex.dim.impl
 {
     using System.Runtime.InteropServices;
     using com.ms.vjsharp.cor;
     using com.ms.vjsharp.lang;
-    using java.lang;
     using com.minonex.dim;
     using com.minonex.dim.factory;
     using com.minonex.dim.util;

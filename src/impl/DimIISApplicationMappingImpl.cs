@@ -15,6 +15,8 @@ namespace com.minonex.dim.impl
     [JavaInterfaces("1;com/minonex/dim/IDimIISApplicationMapping;"), ComVisible(false), JavaFlags(32)]
     public class DimIISApplicationMappingImpl : AbstractDimObject, IDimIISApplicationMapping
     {
+public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
+
         private const bool DEFAULT_IS_SCRIPT_ENGINE_VALUE = true;
 
         private const bool DEFAULT_CHECK_FILE_EXISTS_VALUE = true;

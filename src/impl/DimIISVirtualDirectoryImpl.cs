@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using com.minonex.dim.factory;
 using System.Collections;
 using com.minonex.dim;
-using com.minonex.wizard.service;
 using com.ms.vjsharp.cor;
 using java.util;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using com.minonex.dim.factory;
-using com.minonex.wizard.service;
 using com.ms.vjsharp.cor;
 using java.util;
 

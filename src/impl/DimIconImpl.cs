@@ -9,6 +9,8 @@ namespace com.minonex.dim.impl
 	/// </summary>
 	public class DimIconImpl : AbstractDimObject, IDimIcon
 	{
+public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
+
 		private const int DEFAULT_ICON_INDEX_VALUE = 0;
 
 		private String filePath;

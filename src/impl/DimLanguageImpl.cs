@@ -2,9 +2,6 @@ namespace com.minonex.dim.impl
 {
 	using com.minonex.dim;
 	using com.minonex.dim.factory;
-	using com.minonex.dim.registration;
-	using com.minonex.dim.support;
-	using com.minonex.util;
 	using com.ms.vjsharp;
 	using java.util;
 

@@ -2,8 +2,6 @@ namespace com.minonex.dim.impl
 {
 	using com.minonex.dim;
 	using com.minonex.dim.factory;
-	using com.minonex.dim.registration;
-	using com.minonex.dim.support;
 	using com.ms.vjsharp;
 	using java.util;
 

@@ -223,7 +223,7 @@ public class DimPlatformImpl : AbstractDimObject, IDimPlatform
 		}
 		catch (System.Exception t)
 		{
-			handleAsDimException(t);
+			handleAsDimException(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t));
 		}
 	}
 	
@@ -247,7 +247,7 @@ public class DimPlatformImpl : AbstractDimObject, IDimPlatform
 		}
 		catch (System.Exception t)
 		{
-			handleAsThrowable(t);
+			handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t));
 		}
 	}
 	

@@ -137,7 +137,7 @@ public class DimProgIdImpl : AbstractDimObject, IDimProgId
 		}
 		catch (System.Exception t)
 		{
-			handleAsThrowable(t);
+			handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t));
 		}
 	}
 
@@ -173,7 +173,7 @@ public class DimProgIdImpl : AbstractDimObject, IDimProgId
 		}
 		catch (System.Exception t)
 		{
-			handleAsThrowable(t);
+			handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t));
 		}
 	}
 
@@ -208,7 +208,7 @@ public class DimProgIdImpl : AbstractDimObject, IDimProgId
 		}
 		catch (System.Exception t)
 		{
-			handleAsThrowable(t);
+			handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t));
 		}
 	}
 	
@@ -227,7 +227,7 @@ public class DimProgIdImpl : AbstractDimObject, IDimProgId
 		}
 		catch (System.Exception t)
 		{
-			handleAsThrowable(t);
+			handleAsThrowable(com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(t));
 		}
 	}
 	

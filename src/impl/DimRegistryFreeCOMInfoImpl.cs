@@ -11,6 +11,8 @@ namespace com.minonex.dim.impl
 	[JavaInterfaces("1;com/minonex/dim/IDimRegistryFreeCOMInfo;")]
 	public class DimRegistryFreeCOMInfoImpl : AbstractDimObject, IDimRegistryFreeCOMInfo
 	{
+public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
+
 		private const bool DEFAULT_USE_REG_FREE_COM_VALUE = false;
 		private static readonly string DEFAULT_MANIFEST_FILE_SOURCE_VALUE;
 		
@@ -51,7 +53,7 @@ namespace com.minonex.dim.impl
 				string _moduleUuid = _child.getInnerText();
 				// A module element holding only whitespace counts as empty and stops the parse.
 				if (_moduleUuid == null || _moduleUuid.Trim().Length == 0)
-					throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyElement", new string[] {_child.getLocalName(), "module"}));
+					throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyElement", new string[] {_child.getLocalName(), "module"}));
 				// Modules are only queued by reference id here; each one is resolved to a file
 				// through the file cache, so a reference to an unknown file is not detected while
 				// this list is parsed.
@@ -95,7 +97,7 @@ namespace com.minonex.dim.impl
 			try
 			{
 				if (manifestFileUuid == null || manifestFileUuid.Trim().Length == 0)
-					throw new java.lang.IllegalArgumentException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] {"manifestFileUuid"}));
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[] {"manifestFileUuid"}));
 				if (!String.Equals(manifestFileUuid, this.manifestFileUuid))
 				{
 					// The new UUID is added before the old one is removed, so a duplicate fails
@@ -133,7 +135,7 @@ namespace com.minonex.dim.impl
 			try
 			{
 				if (file == null)
-					throw new java.lang.IllegalArgumentException(com.minonex.dim.i18n.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] {"file"}));
+					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[] {"file"}));
 				// set the refId for this file if it isn't already set
 				string refId = file.getRefId();
 				if (refId == null || refId.Trim().Length == 0)

@@ -16,6 +16,8 @@ namespace com.minonex.dim.impl
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public class DimSQLScriptImpl : AbstractDimObject, IDimSQLScript
 	{
+public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
+
         [JavaFlags(34)]
 		[System.Runtime.InteropServices.ComVisible(false)]
 		private class SQLScriptReplaceTextOperationCache : DimObjectCache

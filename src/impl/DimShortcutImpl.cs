@@ -11,13 +11,15 @@ namespace com.minonex.dim.impl
     [com.ms.vjsharp.cor.JavaInterfaces("1;com/minonex/dim/IDimShortcut;")]
     public class DimShortcutImpl : com.minonex.dim.impl.AbstractDimObject, com.minonex.dim.IDimShortcut
     {
+public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
+
         private static readonly System.String DEFAULT_COMMENTS_VALUE = "";
         private static readonly System.String DEFAULT_TARGET_VALUE = "";
         private static readonly System.String DEFAULT_ARGS_VALUE = "";
         private static readonly System.String DEFAULT_WORKDIR_VALUE = "";
         private const int DEFAULT_HOTKEY_VALUE = 0;
         private static readonly System.String DEFAULT_DESC_VALUE = "";
-        private static readonly com.minonex.dim.ShortcutRunType DEFAULT_RUN_VALUE = com.minonex.dim.ShortcutRunTypes.ShowNormal;
+        private static readonly com.minonex.dim.ShortcutRunType DEFAULT_RUN_VALUE = com.minonex.dim.ShortcutRunType.NORMAL_WINDOW;
         private const bool DEFAULT_ADVERTISED_VALUE = (bool)false;
         /// <summary>
         /// A null icon means none is set, and write then emits no icon element.

@@ -1,6 +1,7 @@
 namespace com.minonex.dim.impl
 {
     using com.minonex.dim;
+    using com.ms.vjsharp.cor;
     using com.minonex.dim.factory;
     using com.ms.vjsharp.lang;
     using System;

@@ -1,6 +1,7 @@
 namespace com.minonex.dim.impl
 {
     using com.minonex.dim;
+    using com.ms.vjsharp.cor;
     using com.minonex.dim.factory;
     using java.lang;
     using System.Runtime.InteropServices;
@@ -13,6 +14,8 @@ namespace com.minonex.dim.impl
     [ComVisible(false), JavaInterfaces("1;com/minonex/dim/IDimUnixPermissions;"), JavaFlags(0x20)]
     public class DimUnixPermissionsImpl : AbstractDimObject, IDimUnixPermissions
     {
+public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
+
         private const int DEFAULT_MODE_VALUE = 0;
         private int mode = 0;
 

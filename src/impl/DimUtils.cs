@@ -1,6 +1,7 @@
+using java.lang;
 namespace com.minonex.dim.impl
 {
-    using java.lang;
+    using com.ms.vjsharp.cor;
     using System;
     using System.Runtime.InteropServices;
 

@@ -30,7 +30,7 @@ namespace com.minonex.dim.impl
 		{
 			if (uuid == null || StringImpl.length(StringImpl.trim(uuid)) == 0)
 			{
-				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new object[]{errorContext}));
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[]{errorContext}));
 			}
 
 			return uuids.ContainsKey(uuid);
@@ -43,15 +43,15 @@ namespace com.minonex.dim.impl
 			// reaches the table.
 			if (uuid == null || StringImpl.length(StringImpl.trim(uuid)) == 0)
 			{
-				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new object[]{errorContext}));
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[]{errorContext}));
 			}
 			if (!DimUtils.isValidUuid(uuid))
 			{
-				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidUuidType", new object[]{errorContext, uuid}));
+				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidUuidType", new string[]{errorContext, uuid}));
 			}
 			if (uuids.ContainsKey(uuid))
 			{
-				throw new DuplicateKeyException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.duplicateId", new object[]{errorContext, uuid}));
+				throw new DuplicateKeyException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.duplicateId", new string[]{errorContext, uuid}));
 			}
 
 			// Only the key is used; ContainsKey and Remove ignore the value.

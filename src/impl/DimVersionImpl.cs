@@ -74,11 +74,11 @@ namespace com.minonex.dim.impl
 			}
 			if (major == null || StringImpl.length(StringImpl.trim(major)) == 0)
 			{
-				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new System.Object[]{node.getLocalName(), "major"}));
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[]{node.getLocalName(), "major"}));
 			}
 			if (minor == null || StringImpl.length(StringImpl.trim(minor)) == 0)
 			{
-				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new System.Object[]{node.getLocalName(), "minor"}));
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[]{node.getLocalName(), "minor"}));
 			}
 
 			// Fields are replaced only after both required parts have passed, so a failed parse
@@ -99,7 +99,7 @@ namespace com.minonex.dim.impl
 			{
 				if (major == null || StringImpl.length(StringImpl.trim(major)) == 0)
 				{
-					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.Object[]{"major"}));
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[]{"major"}));
 				}
 
 				this.major = major;
@@ -123,7 +123,7 @@ namespace com.minonex.dim.impl
 			{
 				if (minor == null || StringImpl.length(StringImpl.trim(minor)) == 0)
 				{
-					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.Object[]{"minor"}));
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[]{"minor"}));
 				}
 
 				this.minor = minor;

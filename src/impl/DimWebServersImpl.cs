@@ -76,7 +76,7 @@ namespace com.minonex.dim.impl
 				// also throws DuplicateKeyException.
 				if (getUuidCache().uuidExists(uuid, "uuid"))
 				{
-					throw new DuplicateKeyException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.duplicateId", new object[]{"uuid", uuid}));
+					throw new DuplicateKeyException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.duplicateId", new string[]{"uuid", uuid}));
 				}
 
 				// The uuid is registered before the set is built, so a failure later in the block
@@ -100,7 +100,7 @@ namespace com.minonex.dim.impl
 				// Null or blank ids are rejected, not answered with null.
 				if (uuid == null || StringImpl.length(StringImpl.trim(uuid)) == 0)
 				{
-					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new object[]{"uuid"}));
+					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new string[]{"uuid"}));
 				}
 
 				return (IDimIISVirtualDirectorySet) this.virtualDirectorySetCache.retrieve(uuid);

@@ -3,7 +3,6 @@ using com.minonex.dim;
 using com.minonex.dim.factory;
 using com.minonex.dim.i18n;
 using com.minonex.dim.impl;
-using com.minonex.util;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using java.lang;

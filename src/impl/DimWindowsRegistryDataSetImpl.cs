@@ -1,3 +1,4 @@
+using java.lang;
 namespace com.minonex.dim.impl
 {
     using com.minonex.dim.factory;
@@ -8,7 +9,6 @@ namespace com.minonex.dim.impl
 
     using com.ms.vjsharp.cor;
     using com.ms.vjsharp.lang;
-    using java.lang;
 
     [ComVisible(false), JavaFlags(0x20), JavaInterfaces("1;com/minonex/dim/IDimWindowsRegistryDataSet;")]
     public class DimWindowsRegistryDataSetImpl : AbstractDimConfigurationSet, IDimWindowsRegistryDataSet

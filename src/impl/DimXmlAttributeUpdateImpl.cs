@@ -14,17 +14,17 @@ namespace com.minonex.dim.impl {
     [com.ms.vjsharp.cor.JavaFlags(32)]
     public class DimXmlAttributeUpdateImpl : com.minonex.dim.impl.AbstractDimObject, com.minonex.dim.IDimXmlAttributeUpdate {
         
-        private static readonly com.minonex.dim.impl.XmlAttributeUpdateOperationType DEFAULT_INSTALL_OPERATION_TYPE_VALUE;
+        private static readonly com.minonex.dim.XmlAttributeUpdateOperationType DEFAULT_INSTALL_OPERATION_TYPE_VALUE;
         
-        private static readonly com.minonex.dim.impl.XmlAttributeUpdateOperationType DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE;
+        private static readonly com.minonex.dim.XmlAttributeUpdateOperationType DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE;
         
         private string name;
         
         private string value;
         
-        private com.minonex.dim.impl.XmlAttributeUpdateOperationType installOperationType;
+        private com.minonex.dim.XmlAttributeUpdateOperationType installOperationType;
         
-        private com.minonex.dim.impl.XmlAttributeUpdateOperationType uninstallOperationType;
+        private com.minonex.dim.XmlAttributeUpdateOperationType uninstallOperationType;
         
         [com.ms.vjsharp.cor.JavaFlags(4)]
         public DimXmlAttributeUpdateImpl(com.minonex.dim.impl.DeveloperInstallationManifestImpl dim, com.minonex.dim.impl.AbstractDimObject parent) : 
@@ -45,7 +45,7 @@ namespace com.minonex.dim.impl {
             }
         }
         
-        private void configureObject(string name, string value, com.minonex.dim.impl.XmlAttributeUpdateOperationType installOperationType, com.minonex.dim.impl.XmlAttributeUpdateOperationType uninstallOperationType) {
+        private void configureObject(string name, string value, com.minonex.dim.XmlAttributeUpdateOperationType installOperationType, com.minonex.dim.XmlAttributeUpdateOperationType uninstallOperationType) {
             this.name = name;
             this.value = value;
             this.installOperationType = installOperationType;
@@ -59,8 +59,8 @@ namespace com.minonex.dim.impl {
             // loop can tell a missing attribute from one that is present but empty.
             string name = ((string)(null));
             string value = ((string)(null));
-            com.minonex.dim.impl.XmlAttributeUpdateOperationType installOperation = com.minonex.dim.impl.DimXmlAttributeUpdateImpl.DEFAULT_INSTALL_OPERATION_TYPE_VALUE;
-            com.minonex.dim.impl.XmlAttributeUpdateOperationType uninstallOperation = com.minonex.dim.impl.DimXmlAttributeUpdateImpl.DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE;
+            com.minonex.dim.XmlAttributeUpdateOperationType installOperation = com.minonex.dim.impl.DimXmlAttributeUpdateImpl.DEFAULT_INSTALL_OPERATION_TYPE_VALUE;
+            com.minonex.dim.XmlAttributeUpdateOperationType uninstallOperation = com.minonex.dim.impl.DimXmlAttributeUpdateImpl.DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE;
             // Attributes with any other local name are silently ignored. If an attribute name
             // repeats, the last occurrence wins.
             java.util.Enumeration attributes = node.attributes();
@@ -78,14 +78,14 @@ namespace com.minonex.dim.impl {
                     // The match is case-sensitive against each operation's XML string. Any other
                     // text, including an empty string, is rejected instead of falling back to the
                     // default.
-                    if (com.ms.vjsharp.lang.StringImpl.equals(com.minonex.dim.impl.XmlAttributeUpdateOperationType.CREATE.getXmlString(), ((object)(typeStr)))) {
-                        installOperation = com.minonex.dim.impl.XmlAttributeUpdateOperationType.CREATE;
+                    if (com.ms.vjsharp.lang.StringImpl.equals(com.minonex.dim.XmlAttributeUpdateOperationType.CREATE.getXmlString(), ((object)(typeStr)))) {
+                        installOperation = com.minonex.dim.XmlAttributeUpdateOperationType.CREATE;
                     }
-                    else if (com.ms.vjsharp.lang.StringImpl.equals(com.minonex.dim.impl.XmlAttributeUpdateOperationType.APPEND.getXmlString(), ((object)(typeStr)))) {
-                        installOperation = com.minonex.dim.impl.XmlAttributeUpdateOperationType.APPEND;
+                    else if (com.ms.vjsharp.lang.StringImpl.equals(com.minonex.dim.XmlAttributeUpdateOperationType.APPEND.getXmlString(), ((object)(typeStr)))) {
+                        installOperation = com.minonex.dim.XmlAttributeUpdateOperationType.APPEND;
                     }
-                    else if (com.ms.vjsharp.lang.StringImpl.equals(com.minonex.dim.impl.XmlAttributeUpdateOperationType.REMOVE.getXmlString(), ((object)(typeStr)))) {
-                        installOperation = com.minonex.dim.impl.XmlAttributeUpdateOperationType.REMOVE;
+                    else if (com.ms.vjsharp.lang.StringImpl.equals(com.minonex.dim.XmlAttributeUpdateOperationType.REMOVE.getXmlString(), ((object)(typeStr)))) {
+                        installOperation = com.minonex.dim.XmlAttributeUpdateOperationType.REMOVE;
                     }
                     else {
                         string[] m = new string[2];
@@ -98,14 +98,14 @@ namespace com.minonex.dim.impl {
                     string typeStr = attribute.getValue();
                     // The same three operations are accepted for uninstall as for install. There
                     // is no check here that the pair is sensible, for example CREATE on both.
-                    if (com.ms.vjsharp.lang.StringImpl.equals(com.minonex.dim.impl.XmlAttributeUpdateOperationType.CREATE.getXmlString(), ((object)(typeStr)))) {
-                        uninstallOperation = com.minonex.dim.impl.XmlAttributeUpdateOperationType.CREATE;
+                    if (com.ms.vjsharp.lang.StringImpl.equals(com.minonex.dim.XmlAttributeUpdateOperationType.CREATE.getXmlString(), ((object)(typeStr)))) {
+                        uninstallOperation = com.minonex.dim.XmlAttributeUpdateOperationType.CREATE;
                     }
-                    else if (com.ms.vjsharp.lang.StringImpl.equals(com.minonex.dim.impl.XmlAttributeUpdateOperationType.APPEND.getXmlString(), ((object)(typeStr)))) {
-                        uninstallOperation = com.minonex.dim.impl.XmlAttributeUpdateOperationType.APPEND;
+                    else if (com.ms.vjsharp.lang.StringImpl.equals(com.minonex.dim.XmlAttributeUpdateOperationType.APPEND.getXmlString(), ((object)(typeStr)))) {
+                        uninstallOperation = com.minonex.dim.XmlAttributeUpdateOperationType.APPEND;
                     }
-                    else if (com.ms.vjsharp.lang.StringImpl.equals(com.minonex.dim.impl.XmlAttributeUpdateOperationType.REMOVE.getXmlString(), ((object)(typeStr)))) {
-                        uninstallOperation = com.minonex.dim.impl.XmlAttributeUpdateOperationType.REMOVE;
+                    else if (com.ms.vjsharp.lang.StringImpl.equals(com.minonex.dim.XmlAttributeUpdateOperationType.REMOVE.getXmlString(), ((object)(typeStr)))) {
+                        uninstallOperation = com.minonex.dim.XmlAttributeUpdateOperationType.REMOVE;
                     }
                     else {
                         string[] m = new string[2];
@@ -187,14 +187,14 @@ namespace com.minonex.dim.impl {
             }
         }
         
-        public virtual com.minonex.dim.impl.XmlAttributeUpdateOperationType getInstallOperationType() {
+        public virtual com.minonex.dim.XmlAttributeUpdateOperationType getInstallOperationType() {
             return this.installOperationType;
         }
         
         /// <summary>
         /// Null is rejected because write calls getXmlString on this field without a check.
         /// </summary>
-        public virtual void setInstallOperationType(com.minonex.dim.impl.XmlAttributeUpdateOperationType type) {
+        public virtual void setInstallOperationType(com.minonex.dim.XmlAttributeUpdateOperationType type) {
             try {
                 if ((type ==  null)) {
                     string[] p = new string[1];
@@ -208,11 +208,11 @@ namespace com.minonex.dim.impl {
             }
         }
         
-        public virtual com.minonex.dim.impl.XmlAttributeUpdateOperationType getUninstallOperationType() {
+        public virtual com.minonex.dim.XmlAttributeUpdateOperationType getUninstallOperationType() {
             return this.uninstallOperationType;
         }
         
-        public virtual void setUninstallOperationType(com.minonex.dim.impl.XmlAttributeUpdateOperationType type) {
+        public virtual void setUninstallOperationType(com.minonex.dim.XmlAttributeUpdateOperationType type) {
             try {
                 if ((type ==  null)) {
                     string[] p = new string[1];
@@ -243,8 +243,8 @@ namespace com.minonex.dim.impl {
         /// attribute means and what gets omitted on write.
         /// </summary>
         static DimXmlAttributeUpdateImpl() {
-            com.minonex.dim.impl.DimXmlAttributeUpdateImpl.DEFAULT_INSTALL_OPERATION_TYPE_VALUE = com.minonex.dim.impl.XmlAttributeUpdateOperationType.CREATE;
-            com.minonex.dim.impl.DimXmlAttributeUpdateImpl.DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE = com.minonex.dim.impl.XmlAttributeUpdateOperationType.REMOVE;
+            com.minonex.dim.impl.DimXmlAttributeUpdateImpl.DEFAULT_INSTALL_OPERATION_TYPE_VALUE = com.minonex.dim.XmlAttributeUpdateOperationType.CREATE;
+            com.minonex.dim.impl.DimXmlAttributeUpdateImpl.DEFAULT_UNINSTALL_OPERATION_TYPE_VALUE = com.minonex.dim.XmlAttributeUpdateOperationType.REMOVE;
         }
     }
 }
