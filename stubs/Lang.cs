@@ -12,7 +12,11 @@ namespace java.lang
 
         public virtual string getLocalizedMessage() { return getMessage(); }
 
-        public virtual void printStackTrace() { global::System.Console.Error.WriteLine(ToString()); }
+        public virtual void printStackTrace()
+        {
+            global::System.Console.Error.WriteLine(ToString() + global::System.Environment.NewLine + StackTrace);
+            if (InnerException != null) global::System.Console.Error.WriteLine("Caused by: " + InnerException);
+        }
 
         public override string Message { get { return getMessage(); } }
 
