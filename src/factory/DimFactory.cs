@@ -63,7 +63,7 @@ namespace com.minonex.dim.factory
 			}
 			if (handler.hasErrorOccurred())
 			{
-				throw new DimValidationException(LocalizedStringResolver.resolve(RESOURCES, "parseError.validationFailure", new string[] { inputPath }), handler.getValidationMessages());
+				throw new DimValidationException(LocalizedStringResolver.resolve(RESOURCES, "parseError.validationFailure"), handler.getValidationMessages());
 			}
 		}
 
