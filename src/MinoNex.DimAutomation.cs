@@ -12,34 +12,34 @@ namespace com.minonex.dim
     [ClassInterface(ClassInterfaceType.AutoDispatch)]
     public class WindowsLSAPrivilegeType : com.minonex.dim.util.XmlLinkedStringConstant
     {
-        public static readonly WindowsLSAPrivilegeType INTERACTIVE_LOGON_RIGHT;
-        public static readonly WindowsLSAPrivilegeType NETWORK_LOGON_RIGHT;
-        public static readonly WindowsLSAPrivilegeType BATCH_LOGON_RIGHT;
-        public static readonly WindowsLSAPrivilegeType SERVICE_LOGON_RIGHT;
-        public static readonly WindowsLSAPrivilegeType CREATE_TOKEN_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType ASSIGN_PRIMARY_TOKEN_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType LOCK_MEMORY_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType INCREASE_QUOTA_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType UNSOLICITED_INPUT_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType MACHINE_ACCOUNT_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType TCB_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType SECURITY_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType TAKE_OWNERSHIP_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType LOAD_DRIVER_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType SYSTEM_PROFILE_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType SYSTEMTIME_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType PROFILE_SINGLE_PROCESS_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType INCREASE_BASE_PRIORITY_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType CREATE_PAGEFILE_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType CREATE_PERMANENT_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType BACKUP_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType RESTORE_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType SHUTDOWN_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType DEBUG_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType AUDIT_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType SYSTEM_ENVIRONMENT_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType CHANGE_NOTIFY_PRIVILEGE;
-        public static readonly WindowsLSAPrivilegeType REMOTE_SHUTDOWN_PRIVILEGE;
+        public static readonly WindowsLSAPrivilegeType INTERACTIVE_LOGON_RIGHT = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_INTERACTIVE_LOGON_RIGHT);
+        public static readonly WindowsLSAPrivilegeType NETWORK_LOGON_RIGHT = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_NETWORK_LOGON_RIGHT);
+        public static readonly WindowsLSAPrivilegeType BATCH_LOGON_RIGHT = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_BATCH_LOGON_RIGHT);
+        public static readonly WindowsLSAPrivilegeType SERVICE_LOGON_RIGHT = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_SERVICE_LOGON_RIGHT);
+        public static readonly WindowsLSAPrivilegeType CREATE_TOKEN_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_CREATE_TOKEN_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType ASSIGN_PRIMARY_TOKEN_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_ASSIGN_PRIMARY_TOKEN_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType LOCK_MEMORY_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_LOCK_MEMORY_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType INCREASE_QUOTA_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_INCREASE_QUOTA_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType UNSOLICITED_INPUT_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_UNSOLICITED_INPUT_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType MACHINE_ACCOUNT_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_MACHINE_ACCOUNT_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType TCB_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_TCB_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType SECURITY_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_SECURITY_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType TAKE_OWNERSHIP_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_TAKE_OWNERSHIP_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType LOAD_DRIVER_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_LOAD_DRIVER_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType SYSTEM_PROFILE_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_SYSTEM_PROFILE_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType SYSTEMTIME_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_SYSTEMTIME_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType PROFILE_SINGLE_PROCESS_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_PROFILE_SINGLE_PROCESS_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType INCREASE_BASE_PRIORITY_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_INCREASE_BASE_PRIORITY_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType CREATE_PAGEFILE_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_CREATE_PAGEFILE_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType CREATE_PERMANENT_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_CREATE_PERMANENT_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType BACKUP_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_BACKUP_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType RESTORE_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_RESTORE_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType SHUTDOWN_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_SHUTDOWN_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType DEBUG_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_DEBUG_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType AUDIT_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_AUDIT_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType SYSTEM_ENVIRONMENT_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_SYSTEM_ENVIRONMENT_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType CHANGE_NOTIFY_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_CHANGE_NOTIFY_PRIVILEGE);
+        public static readonly WindowsLSAPrivilegeType REMOTE_SHUTDOWN_PRIVILEGE = new WindowsLSAPrivilegeType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_TYPE_REMOTE_SHUTDOWN_PRIVILEGE);
 
         /// <summary>
         /// Private so that the set of privilege values stays fixed at the fields declared above.
@@ -56,8 +56,8 @@ namespace com.minonex.dim
     [ClassInterface(ClassInterfaceType.AutoDispatch)]
     public class WindowsLSAPrivilegeUpdateOperationType : com.minonex.dim.util.XmlLinkedStringConstant
     {
-        public static readonly WindowsLSAPrivilegeUpdateOperationType ADD_PRIVILEGES;
-        public static readonly WindowsLSAPrivilegeUpdateOperationType REMOVE_PRIVILEGES;
+        public static readonly WindowsLSAPrivilegeUpdateOperationType ADD_PRIVILEGES = new WindowsLSAPrivilegeUpdateOperationType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_UPDATE_UPDATE_OPERATION_ADD_PRIVILEGES);
+        public static readonly WindowsLSAPrivilegeUpdateOperationType REMOVE_PRIVILEGES = new WindowsLSAPrivilegeUpdateOperationType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_LSA_PRIVILEGE_UPDATE_UPDATE_OPERATION_REMOVE_PRIVILEGES);
 
         /// <summary>
         /// Private for the same reason as the other constant types: only the declared fields may
@@ -74,9 +74,9 @@ namespace com.minonex.dim
     [ClassInterface(ClassInterfaceType.AutoDispatch)]
     public class WindowsServiceErrorControlType : com.minonex.dim.util.XmlLinkedStringConstant
     {
-        public static readonly WindowsServiceErrorControlType LOG_ERROR_AND_RESTART;
-        public static readonly WindowsServiceErrorControlType LOG_ERROR_DISPLAY_MESSAGE_CONTINUE;
-        public static readonly WindowsServiceErrorControlType LOG_ERROR_AND_CONTINUE;
+        public static readonly WindowsServiceErrorControlType LOG_ERROR_AND_RESTART = new WindowsServiceErrorControlType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_SERVICE_ERROR_CONTROL_LOG_ERROR_AND_RESTART);
+        public static readonly WindowsServiceErrorControlType LOG_ERROR_DISPLAY_MESSAGE_CONTINUE = new WindowsServiceErrorControlType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_SERVICE_ERROR_CONTROL_LOG_ERROR_DISPLAY_MESSAGE_CONTINUE);
+        public static readonly WindowsServiceErrorControlType LOG_ERROR_AND_CONTINUE = new WindowsServiceErrorControlType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_SERVICE_ERROR_CONTROL_LOG_ERROR_AND_CONTINUE);
 
         private WindowsServiceErrorControlType(string type) : base(type) {
         }
@@ -89,11 +89,11 @@ namespace com.minonex.dim
     [ClassInterface(ClassInterfaceType.AutoDispatch)]
     public class WindowsServiceStartType : com.minonex.dim.util.XmlLinkedStringConstant
     {
-        public static readonly WindowsServiceStartType AUTOMATIC;
-        public static readonly WindowsServiceStartType ON_DEMAND;
-        public static readonly WindowsServiceStartType BY_OS_LOADER;
-        public static readonly WindowsServiceStartType SYSTEM;
-        public static readonly WindowsServiceStartType DISABLED;
+        public static readonly WindowsServiceStartType AUTOMATIC = new WindowsServiceStartType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_SERVICE_START_TYPE_AUTOMATIC);
+        public static readonly WindowsServiceStartType ON_DEMAND = new WindowsServiceStartType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_SERVICE_START_TYPE_ON_DEMAND);
+        public static readonly WindowsServiceStartType BY_OS_LOADER = new WindowsServiceStartType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_SERVICE_START_TYPE_BY_OS_LOADER);
+        public static readonly WindowsServiceStartType SYSTEM = new WindowsServiceStartType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_SERVICE_START_TYPE_SYSTEM);
+        public static readonly WindowsServiceStartType DISABLED = new WindowsServiceStartType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_SERVICE_START_TYPE_DISABLED);
 
         private WindowsServiceStartType(string type) : base(type) {
         }
@@ -105,8 +105,8 @@ namespace com.minonex.dim
     [ClassInterface(ClassInterfaceType.AutoDispatch)]
     public class WindowsServiceType : com.minonex.dim.util.XmlLinkedStringConstant
     {
-        public static readonly WindowsServiceType OWN_PROCESS;
-        public static readonly WindowsServiceType SHARE_PROCESS;
+        public static readonly WindowsServiceType OWN_PROCESS = new WindowsServiceType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_SERVICE_SERVICE_TYPE_OWN_PROCESS);
+        public static readonly WindowsServiceType SHARE_PROCESS = new WindowsServiceType(com.minonex.dim.impl.DimSchemaConst.DIM_WINDOWS_SERVICE_SERVICE_TYPE_SHARE_PROCESS);
 
         private WindowsServiceType(string type) : base(type) {
         }
@@ -119,9 +119,9 @@ namespace com.minonex.dim
     [ClassInterface(ClassInterfaceType.AutoDispatch)]
     public class XmlAttributeUpdateOperationType : com.minonex.dim.util.XmlLinkedStringConstant
     {
-        public static readonly XmlAttributeUpdateOperationType CREATE;
-        public static readonly XmlAttributeUpdateOperationType REMOVE;
-        public static readonly XmlAttributeUpdateOperationType APPEND;
+        public static readonly XmlAttributeUpdateOperationType CREATE = new XmlAttributeUpdateOperationType(com.minonex.dim.impl.DimSchemaConst.DIM_XML_ELEMENT_XML_ATTRIBUTE_UPDATE_OPERATION_CREATE);
+        public static readonly XmlAttributeUpdateOperationType REMOVE = new XmlAttributeUpdateOperationType(com.minonex.dim.impl.DimSchemaConst.DIM_XML_ELEMENT_XML_ATTRIBUTE_UPDATE_OPERATION_REMOVE);
+        public static readonly XmlAttributeUpdateOperationType APPEND = new XmlAttributeUpdateOperationType(com.minonex.dim.impl.DimSchemaConst.DIM_XML_ELEMENT_XML_ATTRIBUTE_UPDATE_OPERATION_APPEND);
 
         private XmlAttributeUpdateOperationType(string type) : base(type) {
         }

@@ -13,7 +13,7 @@ namespace com.minonex.dim.impl
 	{
 		private static readonly string DEFAULT_NAME_VALUE;
 
-		private static readonly DependencyRelationshipType DEFAULT_RELATIONSHIP_TYPE_VALUE;
+		private static readonly DependencyRelationshipType DEFAULT_RELATIONSHIP_TYPE_VALUE = DependencyRelationshipType.REQUIRES;
 
 		private string id;
 

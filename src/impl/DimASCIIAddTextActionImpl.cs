@@ -24,9 +24,9 @@ namespace com.minonex.dim.impl
 		/// Compared against the current value when the position attribute is written, so an action
 		/// left at this value writes no position attribute and reads back as this value.
 		/// </summary>
-		private static readonly ASCIIUpdatePositionType DEFAULT_POSITION_TYPE_VALUE;
+		private static readonly ASCIIUpdatePositionType DEFAULT_POSITION_TYPE_VALUE = ASCIIUpdatePositionType.END_OF_FILE;
 
-		private static readonly ASCIIAddTextOperationType DEFAULT_OPERATION_TYPE_VALUE;
+		private static readonly ASCIIAddTextOperationType DEFAULT_OPERATION_TYPE_VALUE = ASCIIAddTextOperationType.ADD_LINE;
 
 		/// <summary>
 		/// Never null: starts at the default and is changed only by parsing a known value or by a

@@ -24,7 +24,7 @@ namespace com.minonex.dim.impl
 		/// Compared against the current value when the operation attribute is written, and used
 		/// when the attribute is missing.
 		/// </summary>
-		private static readonly ASCIIDeleteTextOperationType DEFAULT_OPERATION_TYPE_VALUE;
+		private static readonly ASCIIDeleteTextOperationType DEFAULT_OPERATION_TYPE_VALUE = ASCIIDeleteTextOperationType.DELETE_LINE;
 
 		/// <summary>
 		/// Empty until a textItem child is parsed or a non-empty value is set. validateParse

@@ -38,7 +38,7 @@ namespace com.minonex.dim.impl
 		/// Changing it changes which value is omitted from written XML and is assumed when the
 		/// attribute is missing.
 		/// </summary>
-		private static readonly ASCIIFileEncodingType DEFAULT_FILE_ENCODING_VALUE;
+		private static readonly ASCIIFileEncodingType DEFAULT_FILE_ENCODING_VALUE = ASCIIFileEncodingType.USE_SYSTEM;
 		private string filePath;
 		private string commentChar;
 		private bool backupFile;

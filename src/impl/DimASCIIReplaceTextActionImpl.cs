@@ -26,7 +26,7 @@ namespace com.minonex.dim.impl
 	public class DimASCIIReplaceTextActionImpl : AbstractDimASCIIFileUpdateAction, IDimASCIIReplaceTextAction
 	{
 		public const string ELEMENT_NAME = "replaceText";
-		private static readonly ASCIIReplaceTextOperationType DEFAULT_OPERATION_TYPE_VALUE;
+		private static readonly ASCIIReplaceTextOperationType DEFAULT_OPERATION_TYPE_VALUE = ASCIIReplaceTextOperationType.REPLACE_LINE;
 		private string oldTextItem;
 		private ASCIIReplaceTextOperationType operationType;
 		private Vector newTextItems;

@@ -19,12 +19,12 @@ namespace com.minonex.dim.impl
 		public const string ELEMENT_NAME = "searchText";
 		private static readonly bool DEFAULT_CASE_SENSITIVE_VALUE = true;
 		/// <summary>
-		/// These three are never assigned here, so they stay null unless set elsewhere; the
-		/// constructor and writeAttributes both read them.
+		/// These three must not be null: the constructor and writeAttributes both read them, and
+		/// an absent attribute keeps them.
 		/// </summary>
-		private static readonly ASCIISearchOccurrenceFrequencyType DEFAULT_OCCURRENCE_FREQUENCY_TYPE_VALUE;
-		private static readonly ASCIISearchReturnPositionType DEFAULT_RETURN_POSITION_VALUE;
-		private static readonly ASCIISearchFailureReturnType DEFAULT_FAILURE_RETURN_TYPE_VALUE;
+		private static readonly ASCIISearchOccurrenceFrequencyType DEFAULT_OCCURRENCE_FREQUENCY_TYPE_VALUE = ASCIISearchOccurrenceFrequencyType.FIRST;
+		private static readonly ASCIISearchReturnPositionType DEFAULT_RETURN_POSITION_VALUE = ASCIISearchReturnPositionType.START_OF_LINE;
+		private static readonly ASCIISearchFailureReturnType DEFAULT_FAILURE_RETURN_TYPE_VALUE = ASCIISearchFailureReturnType.NO_ACTION;
 		private static readonly bool DEFAULT_IGNORE_COMMENT_LINES_VALUE = false;
 		public DimASCIISearchTextActionImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
 		{

@@ -19,7 +19,7 @@ namespace com.minonex.dim.impl
 	public class DimDotNetAssemblyInfoImpl:AbstractDimObject, IDimDotNetAssemblyInfo
 	{
 		
-		private static readonly DotNetScanAtBuildType DEFAULT_SCAN_AT_BUILD_TYPE_VALUE;
+		private static readonly DotNetScanAtBuildType DEFAULT_SCAN_AT_BUILD_TYPE_VALUE = DotNetScanAtBuildType.DEPENDENCIES_AND_PROPERTIES;
 		private static readonly System.String DEFAULT_NAME_VALUE;
 		private static readonly System.String DEFAULT_PUBLIC_KEY_TOKEN_VALUE;
 		private const bool DEFAULT_ENABLE_COM_INTEROP_VALUE = false;

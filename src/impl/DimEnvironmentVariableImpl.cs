@@ -15,9 +15,9 @@ namespace com.minonex.dim.impl
 	[JavaInterfaces("1;com/minonex/dim/IDimEnvironmentVariable;")]
 	public class DimEnvironmentVariableImpl : com.minonex.dim.impl.AbstractDimObject, com.minonex.dim.IDimEnvironmentVariable
 	{
-		private static readonly com.minonex.dim.EnvironmentVariableType DEFAULT_TYPE_VALUE;
+		private static readonly com.minonex.dim.EnvironmentVariableType DEFAULT_TYPE_VALUE = com.minonex.dim.EnvironmentVariableType.USER;
 
-		private static readonly com.minonex.dim.EnvironmentVariableOperationType DEFAULT_OPERATION_VALUE;
+		private static readonly com.minonex.dim.EnvironmentVariableOperationType DEFAULT_OPERATION_VALUE = com.minonex.dim.EnvironmentVariableOperationType.REPLACE;
 
 		private System.String name;
 

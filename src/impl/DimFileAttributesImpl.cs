@@ -18,7 +18,7 @@ namespace com.minonex.dim.impl
 		/// Compared by reference in write, so the file type is omitted from XML only when it is
 		/// this exact instance.
 		/// </summary>
-		private static readonly FileType DEFAULT_FILE_TYPE_VALUE;
+		private static readonly FileType DEFAULT_FILE_TYPE_VALUE = FileType.AUTOMATIC;
 
 		private bool useExistingAttributes;
 

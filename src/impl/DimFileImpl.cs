@@ -25,7 +25,7 @@ public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new
 
 		private static readonly string DEFAULT_COMMENTS_VALUE;
 
-		private static readonly COMRegistrationType DEFAULT_COM_REGISTRATION_VALUE;
+		private static readonly COMRegistrationType DEFAULT_COM_REGISTRATION_VALUE = COMRegistrationType.NONE;
 
 		private string uuid;
 

@@ -10,8 +10,8 @@ namespace com.minonex.dim.impl
 	/// </summary>
 	public class DimIISApplicationInfoImpl : AbstractDimObject, IDimIISApplicationInfo
 	{
-		private static readonly IISExecutePermissionsType DEFAULT_EXECUTE_PERMISSIONS_TYPE_VALUE;
-		private static readonly IISApplicationProtectionType DEFAULT_APPLICATION_PROTECTION_TYPE_VALUE;
+		private static readonly IISExecutePermissionsType DEFAULT_EXECUTE_PERMISSIONS_TYPE_VALUE = IISExecutePermissionsType.SCRIPTS_ONLY;
+		private static readonly IISApplicationProtectionType DEFAULT_APPLICATION_PROTECTION_TYPE_VALUE = IISApplicationProtectionType.MEDIUM;
 
 		private IISExecutePermissionsType executePermissionsType;
 		private IISApplicationProtectionType appProtectionType;

@@ -18,10 +18,10 @@ namespace com.minonex.dim.impl
         private const bool DEFAULT_ALLOW_ANONYMOUS_ACCESS_VALUE = true;
 
         /// <summary>
-        /// This has no initializer here. Both the constructor defaults and shouldWrite compare
-        /// against this value, so a change to it changes what counts as "unchanged".
+        /// Integrated Windows, the server's own default. The constructor defaults and shouldWrite
+        /// compare against this value, so a change to it changes what counts as "unchanged".
         /// </summary>
-        private static readonly IISAccessAuthenticationType DEFAULT_ACCESS_AUTHENTICATION_TYPE_VALUE;
+        private static readonly IISAccessAuthenticationType DEFAULT_ACCESS_AUTHENTICATION_TYPE_VALUE = IISAccessAuthenticationType.INTEGRATED_WINDOWS;
 
         private bool allowAnonymousAccess;
 
@@ -51,9 +51,7 @@ namespace com.minonex.dim.impl
         public override void parse(IDimXmlNode node)
         {
             DimIISSecurityInfoImpl dimIISSecurityInfoImpl = this;
-            // allowAnonymous never changes in this method, since the allowAnonymousAccess
-            // attribute is matched but not read. So after a parse the flag is always true,
-            // whatever the XML says.
+            // allowAnonymous stays true unless the allowAnonymousAccess attribute says otherwise.
             bool allowAnonymous = true;
             IISAccessAuthenticationType accessType = DEFAULT_ACCESS_AUTHENTICATION_TYPE_VALUE;
             DimIISUserAccountImpl dimIISUserAccountImpl = null;
@@ -65,7 +63,7 @@ namespace com.minonex.dim.impl
                 // The authentication attribute must match one of the four known XML strings
                 // exactly. Any other value fails the parse with the attribute name and the value
                 // it had.
-                if (!StringImpl.equals(localName, "allowAnonymousAccess"))
+                if (StringImpl.equals(localName, "allowAnonymousAccess")) allowAnonymous = DimUtils.convertStringToBoolean(dimXmlAttribute.getValue()); else
                 {
                     if (StringImpl.equals(localName, "accessAuthenticationType"))
                     {

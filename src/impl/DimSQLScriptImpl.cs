@@ -58,7 +58,7 @@ public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new
 		/// Also serves as the omitted value when writing errorHandling, so changing it changes how
 		/// existing manifests read back.
 		/// </summary>
-		private static readonly SQLScriptErrorHandlingType DEFAULT_ERROR_HANDLING_VALUE;
+		private static readonly SQLScriptErrorHandlingType DEFAULT_ERROR_HANDLING_VALUE = SQLScriptErrorHandlingType.ABORT;
 		
 		private const bool DEFAULT_EXECUTE_ON_INSTALL_VALUE = true;
 		

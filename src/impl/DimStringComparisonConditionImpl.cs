@@ -14,10 +14,10 @@ namespace com.minonex.dim.impl
 		public const System.String ELEMENT_NAME = "stringComparison";
 
 		/// <summary>
-		/// This field is never assigned here; every new condition takes its operator from it, and
+		/// Holds EQUAL; every new condition takes its operator from it, and
 		/// writing leaves the operator out when it matches.
 		/// </summary>
-		private static readonly StringComparisonOperatorType DEFAULT_OPERATOR_VALUE;
+		private static readonly StringComparisonOperatorType DEFAULT_OPERATOR_VALUE = StringComparisonOperatorType.EQUAL;
 
 		[com.ms.vjsharp.cor.JavaFlags(0x4)]
 		public DimStringComparisonConditionImpl(DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)

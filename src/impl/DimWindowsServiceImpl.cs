@@ -19,14 +19,14 @@ public class DimWindowsServiceImpl : AbstractDimFileSet, IDimWindowsService
     private static readonly WindowsServiceType DEFAULT_SERVICE_TYPE_VALUE = 
             WindowsServiceType.OWN_PROCESS;
             
-    private static readonly string DEFAULT_LOAD_ORDER_GROUP_VALUE = "";
+    private static readonly string DEFAULT_LOAD_ORDER_GROUP_VALUE = null;
     private static readonly string DEFAULT_ARGUMENTS_VALUE = "";
     private const bool DEFAULT_INTERACT_WITH_DESKTOP_VALUE = false;
     
     private static readonly WindowsServiceErrorControlType DEFAULT_ERROR_CONTROL_TYPE_VALUE = 
             WindowsServiceErrorControlType.LOG_ERROR_DISPLAY_MESSAGE_CONTINUE;
             
-    private static readonly string DEFAULT_USER_NAME_VALUE = "";
+    private static readonly string DEFAULT_USER_NAME_VALUE = null;
     private static readonly string DEFAULT_PASSWORD_VALUE = "";
     private static readonly string DEFAULT_DESCRIPTION_VALUE = "";
     
@@ -835,8 +835,8 @@ public class DimWindowsServiceImpl : AbstractDimFileSet, IDimWindowsService
     {
         base.writeInternal(writer);
         
-        // Null fields are omitted from the output; the constructor defaults are empty strings, so
-        // a fresh object still writes these elements, empty.
+        // Null fields are omitted from the output; loadOrderGroup and userName start null, the
+        // other string defaults are empty strings, so a fresh object still writes those, empty.
         if (description != null)
         {
             writer.writeStartElement("description");
