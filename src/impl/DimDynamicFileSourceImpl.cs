@@ -22,7 +22,6 @@ namespace com.minonex.dim.impl
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public class DimDynamicFileSourceImpl : AbstractDimObject, IDimDynamicFileSource
 	{
-public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
 
 		/// <summary>
 		/// An empty source path is the starting value, and write always emits a sourcePath element
@@ -126,6 +125,85 @@ public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// Reads the uuid, includeSubDirs and selfRegisterAllFiles attributes, then the sourcePath,
+		/// filter expression and fileAttributes children that write emits. The uuid and the
+		/// sourcePath element are required; the uuid is registered in the uuid cache as setUuid
+		/// does.
+		/// </summary>
+		[vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		[vjsharp.cor.JavaFlags(4)]
+		public override void parse(IDimXmlNode node)
+		{
+			System.String uuid = null;
+			System.String sourcePath = null;
+			bool includeSubDirs = DEFAULT_INCLUDE_SUB_DIRS_VALUE;
+			bool selfRegisterAllFiles = DEFAULT_SELF_REGISTER_ALL_FILES_VALUE;
+			// Without a fileAttributes child the source keeps the default attributes it was built
+			// with.
+			DimFileAttributesImpl fileAttribs = this.fileAttribs;
+			java.util.Enumeration attributes = node.attributes();
+			while (attributes.hasMoreElements())
+			{
+				com.minonex.dim.factory.IDimXmlAttribute attribute = (com.minonex.dim.factory.IDimXmlAttribute)attributes.nextElement();
+				System.String name = attribute.getLocalName();
+				if (name != null)
+				{
+					if (vjsharp.lang.StringImpl.equals(name, "uuid"))
+						uuid = attribute.getValue();
+					else if (vjsharp.lang.StringImpl.equals(name, "includeSubDirs"))
+						includeSubDirs = DimUtils.convertStringToBoolean(attribute.getValue());
+					else if (vjsharp.lang.StringImpl.equals(name, "selfRegisterAllFiles"))
+						selfRegisterAllFiles = DimUtils.convertStringToBoolean(attribute.getValue());
+				}
+			}
+			if (uuid == null || vjsharp.lang.StringImpl.length(vjsharp.lang.StringImpl.trim(uuid)) == 0)
+			{
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new System.String[] { node.getLocalName(), "uuid" }));
+			}
+			try
+			{
+				getUuidCache().addUuid(uuid, "uuid");
+			}
+			catch (DuplicateKeyException dke)
+			{
+				throw new DimParseException(dke);
+			}
+			catch (java.lang.IllegalArgumentException iae)
+			{
+				throw new DimParseException(iae);
+			}
+			java.util.Enumeration children = node.children();
+			while (children.hasMoreElements())
+			{
+				IDimXmlNode childNode = (IDimXmlNode)children.nextElement();
+				System.String name = childNode.getLocalName();
+				if (name != null)
+				{
+					if (vjsharp.lang.StringImpl.equals(name, "sourcePath"))
+					{
+						// Stored as setSourcePath stores it, so an empty element gives "".
+						sourcePath = DimUtils.formatPropertyString(childNode.getInnerText());
+					}
+					else if (vjsharp.lang.StringImpl.equals(name, "inclusionFilterExpressions"))
+						parseInclusionFilterExpressions(childNode);
+					else if (vjsharp.lang.StringImpl.equals(name, "exclusionFilterExpressions"))
+						parseExclusionFilterExpressions(childNode);
+					else if (vjsharp.lang.StringImpl.equals(name, "fileAttributes"))
+					{
+						fileAttribs = new DimFileAttributesImpl(getDimImpl(), this);
+						fileAttribs.parse(childNode);
+					}
+				}
+			}
+			// write always emits sourcePath, so its absence means a damaged element.
+			if (sourcePath == null)
+			{
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new System.String[] { node.getLocalName(), "sourcePath" }));
+			}
+			configureObject(uuid, fileAttribs, sourcePath, includeSubDirs, selfRegisterAllFiles);
 		}
 
 		[vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]

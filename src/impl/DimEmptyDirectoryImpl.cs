@@ -16,7 +16,6 @@ namespace com.minonex.dim.impl
 	[vjsharp.cor.JavaFlags(32)]
 	public class DimEmptyDirectoryImpl : AbstractDimObject, IDimEmptyDirectory
 	{
-public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
 
 		/// <summary>
 		/// This field is never assigned, so it stays null, and new objects start with comments set
@@ -60,6 +59,61 @@ public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new
 			this.uuid = id;
 			this.name = name;
 			this.comments = comments;
+		}
+
+		/// <summary>
+		/// Reads the uuid and name attributes and the comments child that write emits. Both
+		/// attributes are required; the uuid is registered in the uuid cache as setUuid does.
+		/// </summary>
+		[vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		[vjsharp.cor.JavaFlags(4)]
+		public override void parse(IDimXmlNode node)
+		{
+			System.String uuid = null;
+			System.String name = null;
+			System.String comments = DEFAULT_COMMENTS_VALUE;
+			java.util.Enumeration attributes = node.attributes();
+			while (attributes.hasMoreElements())
+			{
+				com.minonex.dim.factory.IDimXmlAttribute attribute = (com.minonex.dim.factory.IDimXmlAttribute)attributes.nextElement();
+				System.String localName = attribute.getLocalName();
+				if (localName != null)
+				{
+					if (vjsharp.lang.StringImpl.equals(localName, "uuid"))
+						uuid = attribute.getValue();
+					else if (vjsharp.lang.StringImpl.equals(localName, "name"))
+						name = attribute.getValue();
+				}
+			}
+			if (uuid == null || vjsharp.lang.StringImpl.length(vjsharp.lang.StringImpl.trim(uuid)) == 0)
+			{
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new System.String[] { node.getLocalName(), "uuid" }));
+			}
+			if (name == null || vjsharp.lang.StringImpl.length(vjsharp.lang.StringImpl.trim(name)) == 0)
+			{
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new System.String[] { node.getLocalName(), "name" }));
+			}
+			try
+			{
+				getUuidCache().addUuid(uuid, "uuid");
+			}
+			catch (DuplicateKeyException dke)
+			{
+				throw new com.minonex.dim.factory.DimParseException(dke);
+			}
+			catch (java.lang.IllegalArgumentException iae)
+			{
+				throw new com.minonex.dim.factory.DimParseException(iae);
+			}
+			java.util.Enumeration children = node.children();
+			while (children.hasMoreElements())
+			{
+				IDimXmlNode child = (IDimXmlNode)children.nextElement();
+				System.String childName = child.getLocalName();
+				if (childName != null && vjsharp.lang.StringImpl.equals(childName, "comments"))
+					comments = child.getInnerText();
+			}
+			configureObject(uuid, name, comments);
 		}
 
 		[vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]

@@ -13,7 +13,6 @@ namespace com.minonex.dim.impl
 	[JavaFlags(32), JavaInterfaces("1;com/minonex/dim/IDimFile;"), ComVisible(false)]
 	public class DimFileImpl : AbstractDimObject, IDimFile
 	{
-public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
 
 		/// <summary>
 		/// Left null, so a new file has no refId and is left out of the refId cache until one is
@@ -71,6 +70,147 @@ public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new
 			this.version = version;
 			this.comments = comments;
 			this.comRegType = comRegType;
+		}
+
+		/// <summary>
+		/// Reads the uuid, refID and COMRegistration attributes, then the sourcePath,
+		/// fileAttributes, regFreeCOM, version and comments children, as write emits them. The uuid
+		/// is registered in the uuid cache as setUuid does. The refID is only stored here: the
+		/// owning file set queues the file in the file cache once it has stored it, which is what
+		/// resolves references to this file on load.
+		/// </summary>
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;"), JavaFlags(4)]
+		public override void parse(IDimXmlNode node)
+		{
+			string uuid = null;
+			string refId = DimFileImpl.DEFAULT_REF_ID_VALUE;
+			COMRegistrationType comRegType = DimFileImpl.DEFAULT_COM_REGISTRATION_VALUE;
+			java.util.Enumeration attributes = node.attributes();
+			while (attributes.hasMoreElements())
+			{
+				IDimXmlAttribute attribute = (IDimXmlAttribute)attributes.nextElement();
+				string localName = attribute.getLocalName();
+				if (localName == null)
+				{
+					continue;
+				}
+				if (localName.Equals("uuid"))
+				{
+					uuid = attribute.getValue();
+				}
+				else if (localName.Equals("refID"))
+				{
+					refId = attribute.getValue();
+				}
+				else if (localName.Equals("COMRegistration"))
+				{
+					string value = attribute.getValue();
+					if (COMRegistrationType.NONE.getXmlString().Equals(value))
+					{
+						comRegType = COMRegistrationType.NONE;
+					}
+					else if (COMRegistrationType.EXTRACT_AT_BUILD.getXmlString().Equals(value))
+					{
+						comRegType = COMRegistrationType.EXTRACT_AT_BUILD;
+					}
+					else if (COMRegistrationType.SELF_REGISTER.getXmlString().Equals(value))
+					{
+						comRegType = COMRegistrationType.SELF_REGISTER;
+					}
+					else if (COMRegistrationType.REGISTRY_FREE.getXmlString().Equals(value))
+					{
+						comRegType = COMRegistrationType.REGISTRY_FREE;
+					}
+					else
+					{
+						throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new string[]
+						{
+							localName,
+							value
+						}));
+					}
+				}
+			}
+			if (uuid == null || uuid.Trim().Length == 0)
+			{
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[]
+				{
+					node.getLocalName(),
+					"uuid"
+				}));
+			}
+			// write leaves out a blank refID, so one that is present but blank is rejected.
+			if (refId != null && refId.Trim().Length == 0)
+			{
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyAttribute", new string[]
+				{
+					node.getLocalName(),
+					"refID"
+				}));
+			}
+			// Registered as setUuid and DimFileCache.createFile do; a malformed or repeated uuid
+			// fails the parse.
+			try
+			{
+				this.getUuidCache().addUuid(uuid, "uuid");
+			}
+			catch (DuplicateKeyException dke)
+			{
+				throw new DimParseException(dke);
+			}
+			catch (java.lang.IllegalArgumentException iae)
+			{
+				throw new DimParseException(iae);
+			}
+			string sourcePath = null;
+			// Without a fileAttributes child the file keeps default attributes, as a new file has.
+			DimFileAttributesImpl fileAttribs = this.fileAttribs;
+			DimRegistryFreeCOMInfoImpl regFreeCOMInfo = null;
+			DimVersionImpl version = null;
+			string comments = DimFileImpl.DEFAULT_COMMENTS_VALUE;
+			java.util.Enumeration children = node.children();
+			while (children.hasMoreElements())
+			{
+				IDimXmlNode child = (IDimXmlNode)children.nextElement();
+				string childName = child.getLocalName();
+				if (childName == null)
+				{
+					continue;
+				}
+				if (childName.Equals("sourcePath"))
+				{
+					sourcePath = child.getInnerText();
+				}
+				else if (childName.Equals("fileAttributes"))
+				{
+					fileAttribs = new DimFileAttributesImpl(this.getDimImpl(), this);
+					fileAttribs.parse(child);
+				}
+				else if (childName.Equals("regFreeCOM"))
+				{
+					regFreeCOMInfo = new DimRegistryFreeCOMInfoImpl(this.getDimImpl(), this);
+					regFreeCOMInfo.parse(child);
+				}
+				else if (childName.Equals("version"))
+				{
+					version = new DimVersionImpl(this.getDimImpl(), this);
+					version.parse(child);
+				}
+				else if (childName.Equals("comments"))
+				{
+					comments = child.getInnerText();
+				}
+			}
+			// setSourcePath and createFile both reject a blank source path.
+			if (sourcePath == null || sourcePath.Trim().Length == 0)
+			{
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new string[]
+				{
+					node.getLocalName(),
+					"sourcePath"
+				}));
+			}
+			this.configureObject(uuid, refId, fileAttribs, regFreeCOMInfo, sourcePath, version, comments, comRegType);
 		}
 
 		[JavaThrownExceptions("1;com/minonex/dim/DimException;"), JavaFlags(4)]

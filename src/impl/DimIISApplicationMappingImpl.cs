@@ -15,7 +15,6 @@ namespace com.minonex.dim.impl
     [JavaInterfaces("1;com/minonex/dim/IDimIISApplicationMapping;"), ComVisible(false), JavaFlags(32)]
     public class DimIISApplicationMappingImpl : AbstractDimObject, IDimIISApplicationMapping
     {
-public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
 
         private const bool DEFAULT_IS_SCRIPT_ENGINE_VALUE = true;
 
@@ -131,6 +130,123 @@ public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Reads the extension, flag and timeout attributes, then the exePath child and the verbs
+        /// element with its allowAllVerbs attribute, as write emits them. The extension and a
+        /// non-blank exePath are required; absent flags and timeouts take the defaults write
+        /// leaves out. The extension is not checked for uniqueness here: the owning application
+        /// info does that when it stores the mapping.
+        /// </summary>
+        [JavaFlags(4)]
+        [JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+        public override void parse(IDimXmlNode node)
+        {
+            DimIISApplicationMappingImpl dimIISApplicationMappingImpl = this;
+            string extension = null;
+            string exePath = null;
+            bool isScriptEngine = DEFAULT_IS_SCRIPT_ENGINE_VALUE;
+            bool checkFileExists = DEFAULT_CHECK_FILE_EXISTS_VALUE;
+            int sessionTimeOutLength = DEFAULT_SESSION_TIME_OUT_LENGTH_VALUE;
+            int apsScriptTimeOutLength = DEFAULT_APS_SCRIPT_TIME_OUT_LENGTH_VALUE;
+            bool allowAllVerbs = DEFAULT_ALLOW_ALL_VERBS_VALUE;
+            Enumeration attributes = node.attributes();
+            while (attributes.hasMoreElements())
+            {
+                IDimXmlAttribute dimXmlAttribute = (IDimXmlAttribute)attributes.nextElement();
+                string localName = dimXmlAttribute.getLocalName();
+                if (localName == null)
+                {
+                    continue;
+                }
+                if (StringImpl.equals(localName, "extension"))
+                {
+                    extension = dimXmlAttribute.getValue();
+                }
+                else if (StringImpl.equals(localName, "scriptEngine"))
+                {
+                    isScriptEngine = DimUtils.convertStringToBoolean(dimXmlAttribute.getValue());
+                }
+                else if (StringImpl.equals(localName, "checkFileExists"))
+                {
+                    checkFileExists = DimUtils.convertStringToBoolean(dimXmlAttribute.getValue());
+                }
+                else if (StringImpl.equals(localName, "sessionTimeOut"))
+                {
+                    string value = dimXmlAttribute.getValue();
+                    try
+                    {
+                        sessionTimeOutLength = DimUtils.convertStringToInteger(value);
+                    }
+                    catch (NumberFormatException)
+                    {
+                        string[] obj = new string[2];
+                        obj[0] = localName;
+                        obj[1] = value;
+                        throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidIntegerValue", obj));
+                    }
+                }
+                else if (StringImpl.equals(localName, "APSScriptTimeOut"))
+                {
+                    string value = dimXmlAttribute.getValue();
+                    try
+                    {
+                        apsScriptTimeOutLength = DimUtils.convertStringToInteger(value);
+                    }
+                    catch (NumberFormatException)
+                    {
+                        string[] obj = new string[2];
+                        obj[0] = localName;
+                        obj[1] = value;
+                        throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidIntegerValue", obj));
+                    }
+                }
+            }
+            if (extension == null || StringImpl.length(StringImpl.trim(extension)) == 0)
+            {
+                string[] obj = new string[2];
+                obj[0] = node.getLocalName();
+                obj[1] = "extension";
+                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", obj));
+            }
+            Enumeration children = node.children();
+            while (children.hasMoreElements())
+            {
+                IDimXmlNode dimXmlNode = (IDimXmlNode)children.nextElement();
+                string localName = dimXmlNode.getLocalName();
+                if (localName == null)
+                {
+                    continue;
+                }
+                if (StringImpl.equals(localName, "exePath"))
+                {
+                    exePath = dimXmlNode.getInnerText();
+                }
+                else if (StringImpl.equals(localName, "verbs"))
+                {
+                    // allowAllVerbs is an attribute of the verbs element, not of the mapping.
+                    Enumeration verbsAttributes = dimXmlNode.attributes();
+                    while (verbsAttributes.hasMoreElements())
+                    {
+                        IDimXmlAttribute verbsAttribute = (IDimXmlAttribute)verbsAttributes.nextElement();
+                        string verbsAttributeName = verbsAttribute.getLocalName();
+                        if (verbsAttributeName != null && StringImpl.equals(verbsAttributeName, "allowAllVerbs"))
+                        {
+                            allowAllVerbs = DimUtils.convertStringToBoolean(verbsAttribute.getValue());
+                        }
+                    }
+                    dimIISApplicationMappingImpl.parseVerbs(dimXmlNode);
+                }
+            }
+            if (exePath == null || StringImpl.length(StringImpl.trim(exePath)) == 0)
+            {
+                string[] obj = new string[2];
+                obj[0] = node.getLocalName();
+                obj[1] = "exePath";
+                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", obj));
+            }
+            dimIISApplicationMappingImpl.configureObject(extension, exePath, isScriptEngine, checkFileExists, sessionTimeOutLength, apsScriptTimeOutLength, allowAllVerbs);
         }
 
         public virtual string getExtension()

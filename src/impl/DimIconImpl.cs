@@ -9,7 +9,6 @@ namespace com.minonex.dim.impl
 	/// </summary>
 	public class DimIconImpl : AbstractDimObject, IDimIcon
 	{
-public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
 
 		private const int DEFAULT_ICON_INDEX_VALUE = 0;
 
@@ -37,6 +36,47 @@ public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new
 		{
 			this.filePath = filePath;
 			this.iconIndex = iconIndex;
+		}
+
+		/// <summary>
+		/// Reads the filePath and iconIndex attributes that write emits. filePath is required; a
+		/// missing iconIndex means 0, the value write leaves out.
+		/// </summary>
+		public override void parse(IDimXmlNode node)
+		{
+			String filePath = null;
+			int iconIndex = DEFAULT_ICON_INDEX_VALUE;
+			java.util.Enumeration attributes = node.attributes();
+			while (attributes.hasMoreElements())
+			{
+				IDimXmlAttribute attribute = (IDimXmlAttribute)attributes.nextElement();
+				String localName = attribute.getLocalName();
+				if (localName == null)
+				{
+					continue;
+				}
+				if (localName.Equals("filePath"))
+				{
+					filePath = attribute.getValue();
+				}
+				else if (localName.Equals("iconIndex"))
+				{
+					String value = attribute.getValue();
+					try
+					{
+						iconIndex = DimUtils.convertStringToInteger(value);
+					}
+					catch (java.lang.NumberFormatException)
+					{
+						throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidIntegerValue", new String[]{localName, value}));
+					}
+				}
+			}
+			if (filePath == null || filePath.Trim().Length == 0)
+			{
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new String[]{node.getLocalName(), "filePath"}));
+			}
+			configureObject(filePath, iconIndex);
 		}
 
 		public virtual String getFilePath()

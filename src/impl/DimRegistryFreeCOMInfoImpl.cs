@@ -11,7 +11,6 @@ namespace com.minonex.dim.impl
 	[JavaInterfaces("1;com/minonex/dim/IDimRegistryFreeCOMInfo;")]
 	public class DimRegistryFreeCOMInfoImpl : AbstractDimObject, IDimRegistryFreeCOMInfo
 	{
-public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
 
 		private const bool DEFAULT_USE_REG_FREE_COM_VALUE = false;
 		private static readonly string DEFAULT_MANIFEST_FILE_SOURCE_VALUE;
@@ -39,6 +38,61 @@ public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new
 		private void configureObject(string manifestFileUuid)
 		{
 			this.manifestFileUuid = manifestFileUuid;
+		}
+		
+		/// <summary>
+		/// Reads the useRegFreeCOM and manifestFileUuid attributes, then the manifestFileSource and
+		/// associatedModules children that write emits. The manifest file uuid is required and is
+		/// registered in the uuid cache as setManifestFileUuid does; each module is queued by refId
+		/// through parseAssociatedCOMModules.
+		/// </summary>
+		[JavaFlags(4)]
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		public override void  parse(com.minonex.dim.factory.IDimXmlNode node)
+		{
+			bool useRegFreeCOM = DEFAULT_USE_REG_FREE_COM_VALUE;
+			string manifestFileUuid = null;
+			string manifestFileSource = DEFAULT_MANIFEST_FILE_SOURCE_VALUE;
+			java.util.Enumeration _e;
+			for (_e = node.attributes(); _e.hasMoreElements(); )
+			{
+				com.minonex.dim.factory.IDimXmlAttribute _attr = (com.minonex.dim.factory.IDimXmlAttribute)_e.nextElement();
+				string _name = _attr.getLocalName();
+				if (_name == null)
+					continue;
+				if (String.Equals(_name, "useRegFreeCOM"))
+					useRegFreeCOM = DimUtils.convertStringToBoolean(_attr.getValue());
+				else if (String.Equals(_name, "manifestFileUuid"))
+					manifestFileUuid = _attr.getValue();
+			}
+			if (manifestFileUuid == null || manifestFileUuid.Trim().Length == 0)
+				throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new string[] {node.getLocalName(), "manifestFileUuid"}));
+			try
+			{
+				getUuidCache().addUuid(manifestFileUuid, "manifestFileUuid");
+			}
+			catch (DuplicateKeyException dke)
+			{
+				throw new com.minonex.dim.factory.DimParseException(dke);
+			}
+			catch (java.lang.IllegalArgumentException iae)
+			{
+				throw new com.minonex.dim.factory.DimParseException(iae);
+			}
+			for (_e = node.children(); _e.hasMoreElements(); )
+			{
+				com.minonex.dim.factory.IDimXmlNode _child = (com.minonex.dim.factory.IDimXmlNode)_e.nextElement();
+				string _childName = _child.getLocalName();
+				if (_childName == null)
+					continue;
+				if (String.Equals(_childName, "manifestFileSource"))
+					manifestFileSource = _child.getInnerText();
+				else if (String.Equals(_childName, "associatedModules"))
+					parseAssociatedCOMModules(_child);
+			}
+			this.useRegFreeCOM = useRegFreeCOM;
+			this.manifestFileSource = manifestFileSource;
+			configureObject(manifestFileUuid);
 		}
 		
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]

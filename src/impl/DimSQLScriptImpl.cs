@@ -16,7 +16,6 @@ namespace com.minonex.dim.impl
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public class DimSQLScriptImpl : AbstractDimObject, IDimSQLScript
 	{
-public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
 
         [JavaFlags(34)]
 		[System.Runtime.InteropServices.ComVisible(false)]
@@ -126,6 +125,113 @@ public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new
 			this.executeOnRollback = executeOnRollback;
 			this.executeOnLogin = executeOnLogin;
 			this.schemaVersion = schemaVersion;
+		}
+		
+		/// <summary>
+		/// Reads the attributes, then the sourcePath and scriptOperations children that write
+		/// emits. An absent optional attribute takes the default write leaves out. The uuid and a
+		/// non-blank source path are required; the uuid is registered in the uuid cache as setUuid
+		/// does.
+		/// </summary>
+		[JavaFlags(4)]
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		public override void  parse(IDimXmlNode node)
+		{
+			System.String uuid = null;
+			System.String sourcePath = null;
+			SQLScriptErrorHandlingType errorHandling = DEFAULT_ERROR_HANDLING_VALUE;
+			bool executeOnInstall = DEFAULT_EXECUTE_ON_INSTALL_VALUE;
+			bool executeOnUninstall = DEFAULT_EXECUTE_ON_UNINSTALL_VALUE;
+			bool executeOnRollback = DEFAULT_EXECUTE_ON_ROLLBACK_VALUE;
+			bool executeOnLogin = DEFAULT_EXECUTE_ON_LOGIN_VALUE;
+			System.String schemaVersion = DEFAULT_SCHEMA_VERSION_VALUE;
+			java.util.Enumeration enumAttributes = node.attributes();
+			while (enumAttributes.hasMoreElements())
+			{
+				IDimXmlAttribute attribute = (IDimXmlAttribute) enumAttributes.nextElement();
+				System.String attributeName = attribute.getLocalName();
+				if (attributeName == null)
+					continue;
+				if (attributeName.Equals("uuid"))
+				{
+					uuid = attribute.getValue();
+				}
+				else if (attributeName.Equals("errorHandling"))
+				{
+					System.String value = attribute.getValue();
+					if (SQLScriptErrorHandlingType.NEXT_SCRIPT.getXmlString().Equals(value))
+						errorHandling = SQLScriptErrorHandlingType.NEXT_SCRIPT;
+					else if (SQLScriptErrorHandlingType.NEXT_LINE.getXmlString().Equals(value))
+						errorHandling = SQLScriptErrorHandlingType.NEXT_LINE;
+					else if (SQLScriptErrorHandlingType.ABORT.getXmlString().Equals(value))
+						errorHandling = SQLScriptErrorHandlingType.ABORT;
+					else
+						throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[] { attributeName, value }));
+				}
+				else if (attributeName.Equals("executeOnInstall"))
+				{
+					executeOnInstall = DimUtils.convertStringToBoolean(attribute.getValue());
+				}
+				else if (attributeName.Equals("executeOnUninstall"))
+				{
+					executeOnUninstall = DimUtils.convertStringToBoolean(attribute.getValue());
+				}
+				else if (attributeName.Equals("executeOnRollback"))
+				{
+					executeOnRollback = DimUtils.convertStringToBoolean(attribute.getValue());
+				}
+				else if (attributeName.Equals("executeOnLogin"))
+				{
+					executeOnLogin = DimUtils.convertStringToBoolean(attribute.getValue());
+				}
+				else if (attributeName.Equals("schemaVersion"))
+				{
+					schemaVersion = attribute.getValue();
+				}
+			}
+			if (uuid == null || uuid.Trim().Length == 0)
+			{
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new System.String[] { node.getLocalName(), "uuid" }));
+			}
+			// A blank schemaVersion is rejected as setSchemaVersion rejects it; an absent one means
+			// no version.
+			if (schemaVersion != null && schemaVersion.Trim().Length == 0)
+			{
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyAttribute", new System.String[] { node.getLocalName(), "schemaVersion" }));
+			}
+			try
+			{
+				getUuidCache().addUuid(uuid, "uuid");
+			}
+			catch (DuplicateKeyException dke)
+			{
+				throw new com.minonex.dim.factory.DimParseException(dke);
+			}
+			catch (java.lang.IllegalArgumentException iae)
+			{
+				throw new com.minonex.dim.factory.DimParseException(iae);
+			}
+			java.util.Enumeration enumNode = node.children();
+			while (enumNode.hasMoreElements())
+			{
+				IDimXmlNode child = (IDimXmlNode) enumNode.nextElement();
+				System.String elementName = child.getLocalName();
+				if (elementName == null)
+					continue;
+				if (elementName.Equals("sourcePath"))
+				{
+					sourcePath = child.getInnerText();
+				}
+				else if (elementName.Equals("scriptOperations"))
+				{
+					parseScriptOperations(child);
+				}
+			}
+			if (sourcePath == null || sourcePath.Trim().Length == 0)
+			{
+				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new System.String[] { node.getLocalName(), "sourcePath" }));
+			}
+			configureObject(uuid, sourcePath, errorHandling, executeOnInstall, executeOnUninstall, executeOnRollback, executeOnLogin, schemaVersion);
 		}
 		
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]

@@ -11,7 +11,6 @@ namespace com.minonex.dim.impl
     [com.ms.vjsharp.cor.JavaInterfaces("1;com/minonex/dim/IDimShortcut;")]
     public class DimShortcutImpl : com.minonex.dim.impl.AbstractDimObject, com.minonex.dim.IDimShortcut
     {
-public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
 
         private static readonly System.String DEFAULT_COMMENTS_VALUE = "";
         private static readonly System.String DEFAULT_TARGET_VALUE = "";
@@ -70,6 +69,122 @@ public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new
             this.description = description;
             this.advertised = advertised;
             this.icon = icon;
+        }
+        
+        /// <summary>
+        /// Reads the attributes and the icon and comments children that write emits. uuid and
+        /// name are required; an attribute that is absent takes the default write leaves out. The
+        /// uuid is registered in the uuid cache as setUuid does, and the target refId is queued in
+        /// the file cache so it is resolved to its file on load.
+        /// </summary>
+        /// <exception cref="com.minonex.dim.factory.DimParseException"></exception>
+        [com.ms.vjsharp.cor.JavaFlags(4)]
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+        public override void  parse(com.minonex.dim.factory.IDimXmlNode node)
+        {
+            System.String uuid = null;
+            System.String name = null;
+            System.String target = null;
+            System.String arguments = com.minonex.dim.impl.DimShortcutImpl.DEFAULT_ARGS_VALUE;
+            System.String workdir = com.minonex.dim.impl.DimShortcutImpl.DEFAULT_WORKDIR_VALUE;
+            int hotkey = com.minonex.dim.impl.DimShortcutImpl.DEFAULT_HOTKEY_VALUE;
+            com.minonex.dim.ShortcutRunType run = com.minonex.dim.impl.DimShortcutImpl.DEFAULT_RUN_VALUE;
+            System.String description = com.minonex.dim.impl.DimShortcutImpl.DEFAULT_DESC_VALUE;
+            bool advertised = com.minonex.dim.impl.DimShortcutImpl.DEFAULT_ADVERTISED_VALUE;
+            com.minonex.dim.impl.DimIconImpl icon = com.minonex.dim.impl.DimShortcutImpl.DEFAULT_ICON_VALUE;
+            System.String comments = com.minonex.dim.impl.DimShortcutImpl.DEFAULT_COMMENTS_VALUE;
+            java.util.Enumeration attributes = node.attributes();
+            while (attributes.hasMoreElements())
+            {
+                com.minonex.dim.factory.IDimXmlAttribute attribute = (com.minonex.dim.factory.IDimXmlAttribute)attributes.nextElement();
+                System.String localName = attribute.getLocalName();
+                if (localName == null)
+                    continue;
+                if (StringImpl.equals(localName, "uuid"))
+                    uuid = attribute.getValue();
+                else if (StringImpl.equals(localName, "name"))
+                    name = attribute.getValue();
+                else if (StringImpl.equals(localName, "target"))
+                    target = attribute.getValue();
+                else if (StringImpl.equals(localName, "arguments"))
+                    arguments = attribute.getValue();
+                else if (StringImpl.equals(localName, "workingDirectory"))
+                    workdir = attribute.getValue();
+                else if (StringImpl.equals(localName, "hotKey"))
+                {
+                    System.String value = attribute.getValue();
+                    try
+                    {
+                        hotkey = com.minonex.dim.impl.DimUtils.convertStringToInteger(value);
+                    }
+                    catch (java.lang.NumberFormatException)
+                    {
+                        throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidIntegerValue", new System.String[]{ localName, value }));
+                    }
+                }
+                else if (StringImpl.equals(localName, "run"))
+                {
+                    System.String value = attribute.getValue();
+                    if (StringImpl.equals(com.minonex.dim.ShortcutRunType.NORMAL_WINDOW.getXmlString(), value))
+                        run = com.minonex.dim.ShortcutRunType.NORMAL_WINDOW;
+                    else if (StringImpl.equals(com.minonex.dim.ShortcutRunType.MAXIMIZED_WINDOW.getXmlString(), value))
+                        run = com.minonex.dim.ShortcutRunType.MAXIMIZED_WINDOW;
+                    else if (StringImpl.equals(com.minonex.dim.ShortcutRunType.MINIMIZED_WINDOW.getXmlString(), value))
+                        run = com.minonex.dim.ShortcutRunType.MINIMIZED_WINDOW;
+                    else
+                        throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[]{ localName, value }));
+                }
+                else if (StringImpl.equals(localName, "description"))
+                    description = attribute.getValue();
+                else if (StringImpl.equals(localName, "advertised"))
+                    advertised = com.minonex.dim.impl.DimUtils.convertStringToBoolean(attribute.getValue());
+            }
+            if (uuid == null || StringImpl.length(StringImpl.trim(uuid)) == 0)
+            {
+                throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new System.String[]{ node.getLocalName(), "uuid" }));
+            }
+            if (name == null || StringImpl.length(StringImpl.trim(name)) == 0)
+            {
+                throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new System.String[]{ node.getLocalName(), "name" }));
+            }
+            // write gives the target only when a file is referenced, as that file's refId; a blank
+            // one could never be resolved.
+            if (target != null && StringImpl.length(StringImpl.trim(target)) == 0)
+            {
+                throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyAttribute", new System.String[]{ node.getLocalName(), "target" }));
+            }
+            try
+            {
+                this.getUuidCache().addUuid(uuid, "uuid");
+            }
+            catch (com.minonex.dim.DuplicateKeyException e)
+            {
+                throw new com.minonex.dim.factory.DimParseException(e);
+            }
+            catch (java.lang.IllegalArgumentException e)
+            {
+                throw new com.minonex.dim.factory.DimParseException(e);
+            }
+            java.util.Enumeration children = node.children();
+            while (children.hasMoreElements())
+            {
+                com.minonex.dim.factory.IDimXmlNode child = (com.minonex.dim.factory.IDimXmlNode)children.nextElement();
+                System.String childName = child.getLocalName();
+                if (childName == null)
+                    continue;
+                if (StringImpl.equals(childName, "icon"))
+                {
+                    icon = new com.minonex.dim.impl.DimIconImpl(this.getDimImpl(), this);
+                    icon.parse(child);
+                }
+                else if (StringImpl.equals(childName, "comments"))
+                    comments = child.getInnerText();
+            }
+            // The target file may not be parsed yet, so only its refId is queued here; the file
+            // cache links this shortcut to the file once the file is queued.
+            if (target != null)
+                this.getFileCache().queueFileReference(target, this);
+            this.configureObject(uuid, name, comments, run, arguments, workdir, hotkey, description, advertised, icon);
         }
         
         /// <exception cref="com.minonex.dim.DimException"></exception>

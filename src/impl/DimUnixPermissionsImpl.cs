@@ -14,7 +14,6 @@ namespace com.minonex.dim.impl
     [ComVisible(false), JavaInterfaces("1;com/minonex/dim/IDimUnixPermissions;"), JavaFlags(0x20)]
     public class DimUnixPermissionsImpl : AbstractDimObject, IDimUnixPermissions
     {
-public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new global::System.NotImplementedException(); } //TEMPPARSE
 
         private const int DEFAULT_MODE_VALUE = 0;
         private int mode = 0;
@@ -27,6 +26,35 @@ public override void parse(com.minonex.dim.factory.IDimXmlNode node) { throw new
         [JavaFlags(4)]
         public DimUnixPermissionsImpl(int mode, DeveloperInstallationManifestImpl dim, AbstractDimObject parent) : base(dim, parent)
         {
+            this.mode = mode;
+        }
+
+        /// <summary>
+        /// Reads the decimal mode attribute that write emits; without it the mode is 0, the value
+        /// write leaves out.
+        /// </summary>
+        [JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;"), JavaFlags(4)]
+        public override void parse(IDimXmlNode node)
+        {
+            int mode = DEFAULT_MODE_VALUE;
+            java.util.Enumeration attributes = node.attributes();
+            while (attributes.hasMoreElements())
+            {
+                IDimXmlAttribute attribute = (IDimXmlAttribute)attributes.nextElement();
+                string localName = attribute.getLocalName();
+                if (localName != null && localName.Equals("mode"))
+                {
+                    string value = attribute.getValue();
+                    try
+                    {
+                        mode = DimUtils.convertStringToInteger(value);
+                    }
+                    catch (NumberFormatException)
+                    {
+                        throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidIntegerValue", new string[] { localName, value }));
+                    }
+                }
+            }
             this.mode = mode;
         }
 
