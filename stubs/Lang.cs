@@ -88,8 +88,6 @@ namespace java.lang
             return this;
         }
 
-        public int length() { return buffer.Length; }
-
         public override string ToString() { return buffer.ToString(); }
     }
 
