@@ -74,7 +74,7 @@ java.lang.Throwable jexc=com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(exc)
 handleAsThrowable(jexc);}}
 public virtual System.String getAuthority(){return authority;}
 /// <summary>
-/// Authority is not checked here, but writeAttributes writes it as a required attribute.
+/// Authority is not checked here; writeAttributes leaves out a null authority.
 /// </summary>
 public virtual void setAuthority(System.String authority){this.authority=authority;}
 public virtual System.String getDescription(){return description;}
@@ -114,7 +114,7 @@ privTypes[i]=(WindowsLSAPrivilegeType)e.nextElement();i++;}}
 return privTypes;}
 [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 [com.ms.vjsharp.cor.JavaFlags(4)]
-public override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer){writer.writeRequiredAttributeString("name",name);writer.writeAttributeString("accountScope",accountScopeType.getXmlString(),DEFAULT_ACCOUNT_SCOPE_VALUE.getXmlString());writer.writeRequiredAttributeString("authority",authority);}
+public override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer){writer.writeRequiredAttributeString("name",name);writer.writeAttributeString("accountScope",accountScopeType.getXmlString(),DEFAULT_ACCOUNT_SCOPE_VALUE.getXmlString());writer.writeAttributeString("authority",authority,DEFAULT_AUTHORITY_VALUE);}
 [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 [com.ms.vjsharp.cor.JavaFlags(4)]
 public override void writeInternal(com.minonex.dim.factory.IDimXmlTextWriter writer){AbstractDimSystemAccount thiz=this;
