@@ -15,18 +15,28 @@ namespace com.minonex.dim.factory
 		private const string RESOURCES = "com.minonex.dim.i18n.DimResources";
 		private const string DIM_NAMESPACE = "http://www.dimvendor.example/collaboration/dim";
 		private const string SCHEMA_RESOURCE = "com.minonex.dim.factory.DIM.xsd";
-		private static XmlSchema schema;
+		private static XmlSchemaSet schemas;
 
-		private static XmlSchema getSchema()
+		/// <summary>
+		/// The schema set is read and compiled once, under a lock, and then only read, so
+		/// validations on several threads share it.
+		/// </summary>
+		private static XmlSchemaSet getSchemas()
 		{
-			if (schema == null)
+			lock (typeof(DimFactory))
 			{
-				using (System.IO.Stream stream = typeof(DimFactory).Assembly.GetManifestResourceStream(SCHEMA_RESOURCE))
+				if (schemas == null)
 				{
-					schema = XmlSchema.Read(stream, null);
+					XmlSchemaSet set = new XmlSchemaSet();
+					using (System.IO.Stream stream = typeof(DimFactory).Assembly.GetManifestResourceStream(SCHEMA_RESOURCE))
+					{
+						set.Add(XmlSchema.Read(stream, null));
+					}
+					set.Compile();
+					schemas = set;
 				}
+				return schemas;
 			}
-			return schema;
 		}
 
 		/// <summary>
@@ -38,7 +48,7 @@ namespace com.minonex.dim.factory
 			DimValidationEventHandler handler = new DimValidationEventHandler(this);
 			XmlReaderSettings settings = new XmlReaderSettings();
 			settings.ValidationType = ValidationType.Schema;
-			settings.Schemas.Add(getSchema());
+			settings.Schemas = getSchemas();
 			settings.ValidationEventHandler += handler.handle;
 			try
 			{
