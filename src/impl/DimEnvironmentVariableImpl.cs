@@ -73,7 +73,7 @@ namespace com.minonex.dim.impl
 					else if (com.minonex.dim.EnvironmentVariableType.SYSTEM.getXmlString().Equals(value))
 						type = com.minonex.dim.EnvironmentVariableType.SYSTEM;
 					else
-						throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[]{aName, val}));
+						throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[]{aName, value}));
 				}
 				else if ("operation".Equals(aName))
 				{
@@ -89,7 +89,7 @@ namespace com.minonex.dim.impl
 					else if (com.minonex.dim.EnvironmentVariableOperationType.DELETE.getXmlString().Equals(value))
 						operation = com.minonex.dim.EnvironmentVariableOperationType.DELETE;
 					else
-						throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[]{aName, val}));
+						throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", new System.String[]{aName, value}));
 				}
 			}
 			java.util.Enumeration children = node.children();
