@@ -526,10 +526,10 @@ namespace com.minonex.dim.impl
             writer.writeAttributeString("arguments", this.arguments, com.minonex.dim.impl.DimShortcutImpl.DEFAULT_ARGS_VALUE);
             writer.writeAttributeString("workingDirectory", this.workdir, com.minonex.dim.impl.DimShortcutImpl.DEFAULT_WORKDIR_VALUE);
             // Optional values are passed with their defaults; for example a hotKey of 0 or run
-            // ShowNormal may be left out of the output.
+            // NORMAL_WINDOW may be left out of the output.
             writer.writeAttributeInteger("hotKey", this.hotkey, com.minonex.dim.impl.DimShortcutImpl.DEFAULT_HOTKEY_VALUE);
             // run is never null once set through setRun, which rejects null; the constructors
-            // start it at ShowNormal.
+            // start it at NORMAL_WINDOW.
             writer.writeAttributeString("run", this.run.getXmlString(), com.minonex.dim.impl.DimShortcutImpl.DEFAULT_RUN_VALUE.getXmlString());
             writer.writeAttributeString("description", this.description, com.minonex.dim.impl.DimShortcutImpl.DEFAULT_DESC_VALUE);
             writer.writeAttributeBoolean("advertised", this.advertised, com.minonex.dim.impl.DimShortcutImpl.DEFAULT_ADVERTISED_VALUE);
