@@ -120,6 +120,18 @@ public class ServersTests
         script.createReplaceTextOperation("op", "x", "y");
         Assert.Contains("op", Assert.ThrowsAny<DuplicateKeyException>(() => script.createReplaceTextOperation("op", "z", "w")).getMessage());
         Assert.Single(script.getReplaceTextOperations());
+
+        // A removed associated file is gone from the set, from the stored file, and may then be deleted.
+        IDimFileSet files = dim.getFileSystem().createFileSet();
+        IDimFile file = files.createFile("bin/app.exe");
+        security.setAssociatedFile(file);
+        security.removeAssociatedFile();
+        Assert.Null(security.getAssociatedFile());
+        DimFactory factory = new DimFactory();
+        IDeveloperInstallationManifest loaded = TestFiles.RoundTrip(factory, dim);
+        Assert.Null(loaded.getSecurity().getSecurityUpdateSet(security.getUuid()).getAssociatedFile());
+        files.deleteFile(file);
+        Assert.Empty(files.getFiles());
     }
 
     [Theory]

@@ -285,6 +285,8 @@ namespace com.minonex.dim.impl
 			IDimFile associatedFile = getAssociatedFileInternal();
 			if (associatedFile != null)
 				getFileCache().removeReference(associatedFile, this);
+			this.associatedFile = null;
+			associatedFileRefId = null;
 		}
 		
 		// JAVADOC INHERITED
