@@ -11,6 +11,10 @@ public class FactoryTests
         DimFactory factory = new DimFactory();
         IDeveloperInstallationManifest dim = factory.createDim("Demo");
         dim.getInfo().setVersion("2", "1", "7");
+        dim.getInfo().setAuthor("   ");
+        dim.getInfo().createMetaInfo("blank", "  ");
+        IDimEnvironmentVariableSet variables = dim.getEnvironment().createEnvironmentVariableSet();
+        variables.createEnvironmentVariable("PAD", "   ");
         string path = TestFiles.NewPath();
         factory.storeDim(dim, path);
 
@@ -19,6 +23,9 @@ public class FactoryTests
         Assert.Equal("Demo", loaded.getInfo().getName());
         Assert.Equal("7", loaded.getInfo().getVersion().getBuild());
         Assert.Equal(path, loaded.getFileName());
+        Assert.Equal("   ", loaded.getInfo().getAuthor());
+        Assert.Equal("  ", loaded.getInfo().getMetaInfo("blank").getValue());
+        Assert.Equal("   ", loaded.getEnvironment().getEnvironmentVariableSet(variables.getUuid()).getEnvironmentVariable("PAD").getValue());
 
         IDimValidationResult result = factory.validateDim(path);
         Assert.True(result.isValid());

@@ -96,6 +96,7 @@ namespace com.minonex.dim.factory
 				validateDimInternal(inputPath);
 			}
 			XmlDocument document = new XmlDocument();
+			document.PreserveWhitespace = true;
 			try
 			{
 				document.Load(inputPath);
