@@ -95,6 +95,22 @@ public class ManifestPartsTests
         Assert.ThrowsAny<DuplicateKeyException>(() => dim.createConditionSet("c", ConditionOperatorType.OR));
         Assert.Contains("name", Assert.Throws<java.lang.IllegalArgumentException>(() => dim.createBuildVariable("", "x")).getMessage());
         Assert.Contains("name", dim.getLastError().getMessage());
+
+        // Renaming onto an id that another object holds is refused, and both objects keep their ids.
+        IDimLanguage de = dim.createLanguage("de", "de", "", "");
+        DuplicateKeyException taken = Assert.ThrowsAny<DuplicateKeyException>(() => de.setId("en"));
+        Assert.Equal("The id value \"en\" is already in use.", taken.getMessage());
+        Assert.Same(taken, dim.getLastError());
+        de.setId("de");
+        IDimFileSet files = dim.getFileSystem().createFileSet();
+        IDimFile first = files.createFile("a.exe"), second = files.createFile("b.exe");
+        first.setRefId("appRef");
+        second.setRefId("otherRef");
+        Assert.ThrowsAny<DuplicateKeyException>(() => second.setRefId("appRef"));
+        DimFactory factory = new DimFactory();
+        IDeveloperInstallationManifest loaded = TestFiles.RoundTrip(factory, dim);
+        Assert.Equal(new[] { "de", "en" }, loaded.getLanguages().Select(l => l.getId()).OrderBy(id => id));
+        Assert.Equal("a.exe|b.exe", loaded.getFileSystem().getFileByRefID("appRef").getSourcePath() + "|" + loaded.getFileSystem().getFileByRefID("otherRef").getSourcePath());
     }
 
     [Fact]

@@ -409,10 +409,14 @@ namespace com.minonex.dim.impl
 				{
 					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "cache.identifierNotInCache", new System.String[] { oldUniqueId }));
 				}
+				else if (objects.containsKey(newUniqueId))
+				{
+					throw new com.minonex.dim.DuplicateKeyException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.duplicateId", new System.String[] { uniqueIdName, newUniqueId }));
+				}
 				else
 				{
-					// The wrapper moves with its references intact. The new id is not checked for
-					// an existing entry, so an object already stored under it would be replaced.
+					// The wrapper moves with its references intact; a new id already in use was
+					// refused above.
 					objects.remove(oldUniqueId);
 					objects.put(newUniqueId, wrapper);
 				}
