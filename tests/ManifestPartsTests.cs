@@ -114,6 +114,31 @@ public class ManifestPartsTests
     }
 
     [Fact]
+    public void DeletedConditionsAndConditionSetsReleaseTheirLanguagesAndPlatforms()
+    {
+        DimFactory factory = new DimFactory();
+        IDeveloperInstallationManifest dim = factory.createDim("Deletes");
+        IDimLanguage de = dim.createLanguage("de", "de", "", ""), fr = dim.createLanguage("fr", "fr", "", "");
+        IDimPlatform win64 = dim.createPlatform("win64", PlatformOSType.WINDOWS);
+        IDimConditionSet set = dim.createConditionSet("set", ConditionOperatorType.AND);
+        IDimTargetLanguageCondition onGerman = set.createTargetLanguageCondition(de);
+        set.createTargetPlatformComparisonCondition(win64);
+        dim.createConditionSet("other", ConditionOperatorType.AND).createTargetLanguageCondition(fr);
+
+        set.deleteCondition(onGerman);
+        dim.deleteLanguage(de);
+        Assert.ThrowsAny<OpenReferenceException>(() => dim.deletePlatform(win64));
+        Assert.ThrowsAny<OpenReferenceException>(() => dim.deleteLanguage(fr));
+        dim.deleteConditionSet(set);
+        dim.deletePlatform(win64);
+
+        IDeveloperInstallationManifest loaded = TestFiles.RoundTrip(factory, dim);
+        Assert.Equal("fr", loaded.getLanguages().Single().getId());
+        Assert.Empty(loaded.getPlatforms());
+        Assert.Equal("other", loaded.getConditionSets().Single().getId());
+    }
+
+    [Fact]
     public void ReferencesMustResolve()
     {
         DimFactory factory = new DimFactory();

@@ -494,6 +494,17 @@ namespace com.minonex.dim.impl
             }
         }
 
+        /// <summary>
+        /// Deletes each condition, so that each releases the language or platform it refers to.
+        /// </summary>
+        public override void delete()
+        {
+            base.delete();
+            IDimCondition[] conditions = getConditionsInternal();
+            for (int i = 0; i < conditions.Length; i++)
+                deleteConditionInternal(conditions[i]);
+        }
+
         public virtual void deleteAllConditions()
         {
             try

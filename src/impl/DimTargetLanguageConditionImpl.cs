@@ -131,6 +131,20 @@ namespace com.minonex.dim.impl
 			}
 		}
 
+		/// <summary>
+		/// Releases the reference to the language, so that it may be deleted once nothing else uses it.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaFlags(0x4), com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/DimException;")]
+		public override void delete()
+		{
+			base.delete();
+			IDimLanguage current = getLanguageInternal();
+			if (current != null)
+			{
+				getLanguageCache().removeReference(current, this);
+			}
+		}
+
 		[com.ms.vjsharp.cor.JavaFlags(0x4), com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public override void writeAttributes(com.minonex.dim.factory.IDimXmlTextWriter writer)
 		{

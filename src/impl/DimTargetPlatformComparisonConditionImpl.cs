@@ -202,6 +202,20 @@ namespace com.minonex.dim.impl
             }
         }
 
+        /// <summary>
+        /// Releases the reference to the platform, so that it may be deleted once nothing else uses it.
+        /// </summary>
+        [JavaThrownExceptions("1;com/minonex/dim/DimException;"), JavaFlags(4)]
+        public override void delete()
+        {
+            base.delete();
+            IDimPlatform platformInternal = this.getPlatformInternal();
+            if (platformInternal != null)
+            {
+                this.getPlatformCache().removeReference(platformInternal, this);
+            }
+        }
+
         [JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;"), JavaFlags(4)]
         public override void writeAttributes(IDimXmlTextWriter writer)
         {
