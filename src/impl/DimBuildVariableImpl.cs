@@ -22,7 +22,7 @@ namespace com.minonex.dim.impl
 		public override string getElementName()
 		{
 			// Element name written to the manifest for this variable.
-			return "runtimeVariable";
+			return "buildVariable";
 		}
 
 		[JavaFlags(4)]
