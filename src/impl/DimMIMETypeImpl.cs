@@ -13,7 +13,7 @@ namespace com.minonex.dim.impl
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public class DimMIMETypeImpl : AbstractDimObject, com.minonex.dim.IDimMIMEType
 	{
-		private static readonly string DEFAULT_CLASS_ID_VALUE = null;
+		private static readonly string DEFAULT_CLASS_ID_VALUE = "";
 
 		private string name;
 		private string classID = DEFAULT_CLASS_ID_VALUE;
@@ -42,7 +42,7 @@ namespace com.minonex.dim.impl
 		public override void  parse(IDimXmlNode node)
 		{
 			string tempName = null;
-			string tempClassID = DEFAULT_CLASS_ID_VALUE;
+			string tempClassID = null;
 
 			Enumeration attributes = node.attributes();
 			while (attributes.hasMoreElements())
@@ -64,7 +64,7 @@ namespace com.minonex.dim.impl
 				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", arr));
 			}
 
-			// A missing classID keeps the null default, but a classID attribute that is present
+			// A missing classID keeps the empty default, but a classID attribute that is present
 			// and blank is rejected. For example, classID="  " fails while leaving the attribute
 			// out is accepted.
 			if (tempClassID != null && tempClassID.Trim().Length == 0)
@@ -75,7 +75,7 @@ namespace com.minonex.dim.impl
 				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyAttribute", arr));
 			}
 
-			configureObject(tempName, tempClassID);
+			configureObject(tempName, tempClassID == null ? DEFAULT_CLASS_ID_VALUE : tempClassID);
 		}
 
 		/// <summary>
