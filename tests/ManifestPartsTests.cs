@@ -179,6 +179,9 @@ public class ManifestPartsTests
         string underVariable = dim.generateRelativePath("/build/src/bin/app.exe", false, "X");
         Assert.Equal("$(SRC)/bin/app.exe", underVariable);
         Assert.Equal("/build/src/bin/app.exe", dim.resolveRelativePath(underVariable));
+        dim.createBuildVariable("LOOP", "$(SRC)/$(LOOP)");
+        Assert.Contains("LOOP", Assert.ThrowsAny<DimException>(() => dim.resolveRelativePath("$(LOOP)/a")).getMessage());
+        Assert.Equal("/build/src/bin/app.exe", dim.resolveRelativePath(underVariable));
 
         string folder = System.IO.Path.GetDirectoryName(path).Replace('\\', '/');
         string besideManifest = dim.generateRelativePath(folder + "/data/file.txt", false, "X");

@@ -14,6 +14,8 @@ namespace com.minonex.dim.util
 	{
 		private IDeveloperInstallationManifest dim;
 		private Hashtable buildVarOverrides;
+		// Names of the build variables being resolved on the current thread.
+		[ThreadStatic] private static Hashtable resolving;
 
 		public SourcePathStringResolver(IDeveloperInstallationManifest dim,
 			Hashtable buildVarOverrides)
@@ -187,10 +189,23 @@ namespace com.minonex.dim.util
 				if (escaped)
 					return "$";
 
+				if (resolving == null)
+					resolving = new Hashtable();
+				if (resolving.containsKey(variableName))
+					throw new StringResolverException("Circular build variable reference: " + variableName);
+
 				String buildValue = this.resolveBuildVariable(variableName);
 
 				// The value is resolved again, so variable values may contain further references.
-				return resolver.resolveString(buildValue);
+				resolving.put(variableName, variableName);
+				try
+				{
+					return resolver.resolveString(buildValue);
+				}
+				finally
+				{
+					resolving.remove(variableName);
+				}
 			}
 
 			private String resolveBuildVariable(String varName)
