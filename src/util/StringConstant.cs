@@ -18,6 +18,11 @@ namespace com.minonex.dim.util
 			return key; 
 		}
 
+		public override int GetHashCode()
+		{
+			return key == null ? 0 : key.GetHashCode();
+		}
+
 		/// <summary>
 		/// Equal only when the runtime types match exactly and the keys match. A constant of one
 		/// subclass never equals a constant of another.
