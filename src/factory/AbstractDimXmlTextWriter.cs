@@ -197,10 +197,9 @@ namespace com.minonex.dim.factory
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public virtual void  writeAttributeString(System.String prefix, System.String localName, System.String nameSpace, System.String value, System.String defaultValue)
 		{
-			AbstractDimXmlTextWriter _this = this;
 			// The attribute is written only when shouldWriteAttribute agrees; see that method for
 			// the null and default rules.
-			if (_this.shouldWriteAttribute(value, defaultValue))
+			if (this.shouldWriteAttribute(value, defaultValue))
 			{
 				writeAttributeStringInternal(prefix, localName, nameSpace, value);
 			}
@@ -236,8 +235,7 @@ namespace com.minonex.dim.factory
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public virtual void  writeAttributeString(System.String localName, System.String nameSpace, System.String value, System.String defaultValue)
 		{
-			AbstractDimXmlTextWriter _this = this;
-			if (_this.shouldWriteAttribute(value, defaultValue))
+			if (this.shouldWriteAttribute(value, defaultValue))
 			{
 				writeAttributeStringInternal(localName, nameSpace, value);
 			}
@@ -270,8 +268,7 @@ namespace com.minonex.dim.factory
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;")]
 		public virtual void  writeAttributeString(System.String localName, System.String value, System.String defaultValue)
 		{
-			AbstractDimXmlTextWriter _this = this;
-			if (_this.shouldWriteAttribute(value, defaultValue))
+			if (this.shouldWriteAttribute(value, defaultValue))
 				writeAttributeStringInternal(localName, value);
 		}
 		

@@ -39,7 +39,6 @@ namespace com.minonex.dim.impl
 		[JavaFlags(4)]
 		public override void  parse(IDimXmlNode node)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
 			Enumeration children = node.children();
 			while (children.hasMoreElements())
 			{
@@ -49,19 +48,19 @@ namespace com.minonex.dim.impl
 					continue;
 				if (StringImpl.equals(elementName, "install"))
 				{
-					_this.parseInstallArguments(child);
+					this.parseInstallArguments(child);
 				}
 				if (StringImpl.equals(elementName, "commit"))
 				{
-					_this.parseCommitArguments(child);
+					this.parseCommitArguments(child);
 				}
 				if (StringImpl.equals(elementName, "uninstall"))
 				{
-					_this.parseUninstallArguments(child);
+					this.parseUninstallArguments(child);
 				}
 				if (StringImpl.equals(elementName, "rollback"))
 				{
-					_this.parseRollbackArguments(child);
+					this.parseRollbackArguments(child);
 				}
 			}
 		}
@@ -70,32 +69,28 @@ namespace com.minonex.dim.impl
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
 		private void  parseInstallArguments(IDimXmlNode node)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			_this.parseInstallerClassArguments(node, _this.installArguments);
+			this.parseInstallerClassArguments(node, this.installArguments);
 		}
 
 
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
 		private void  parseCommitArguments(IDimXmlNode node)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			_this.parseInstallerClassArguments(node, _this.commitArguments);
+			this.parseInstallerClassArguments(node, this.commitArguments);
 		}
 
 
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
 		private void  parseUninstallArguments(IDimXmlNode node)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			_this.parseInstallerClassArguments(node, _this.uninstallArguments);
+			this.parseInstallerClassArguments(node, this.uninstallArguments);
 		}
 
 
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
 		private void  parseRollbackArguments(IDimXmlNode node)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			_this.parseInstallerClassArguments(node, _this.rollbackArguments);
+			this.parseInstallerClassArguments(node, this.rollbackArguments);
 		}
 
 
@@ -165,20 +160,19 @@ namespace com.minonex.dim.impl
 		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
 		private IDimInstallerClassArgument  createInstallerClassArgumentInternal(System.String name, System.String value, System.String description, InstallerClassArgumentCache argumentCache)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
 			try
 			{
 				// The description is set only after the argument is stored, so an argument that
 				// already exists by then keeps its place in the cache even if setDescription
 				// fails.
-				IDimInstallerClassArgument argument = _this.createInstallerClassArgumentInternal(name, value, argumentCache);
+				IDimInstallerClassArgument argument = this.createInstallerClassArgumentInternal(name, value, argumentCache);
 				argument.setDescription(description);
 				return argument;
 			}
 			catch (System.Exception throwable0)
 			{
 				java.lang.Throwable t = ThrowableWrapper.wrapThrowable(throwable0);
-				_this.handleAsDuplicateKeyException(t);
+				this.handleAsDuplicateKeyException(t);
 			}
 			return null;
 		}
@@ -237,53 +231,48 @@ namespace com.minonex.dim.impl
 		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
 		public virtual IDimInstallerClassArgument  createInstallArgument(System.String name, System.String value)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			return _this.createInstallerClassArgumentInternal(name, value, _this.installArguments);
+			return this.createInstallerClassArgumentInternal(name, value, this.installArguments);
 		}
 
 
 		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
 		public virtual IDimInstallerClassArgument  createInstallArgument(System.String name, System.String value, System.String description)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			return _this.createInstallerClassArgumentInternal(name, value, description, _this.installArguments);
+			return this.createInstallerClassArgumentInternal(name, value, description, this.installArguments);
 		}
 
 
 		public virtual IDimInstallerClassArgument  getInstallArgument(System.String name)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			return _this.getInstallerClassArgumentInternal(name, _this.installArguments);
+			return this.getInstallerClassArgumentInternal(name, this.installArguments);
 		}
 
 
 		[JavaThrownExceptions("1;com/minonex/dim/DimException;")]
 		public virtual void  deleteInstallArgument(IDimInstallerClassArgument argument)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
 			try
 			{
-				_this.deleteInstallerClassArgumentInternal(argument, _this.installArguments);
+				this.deleteInstallerClassArgumentInternal(argument, this.installArguments);
 			}
 			catch (System.Exception throwable0)
 			{
 				java.lang.Throwable t = ThrowableWrapper.wrapThrowable(throwable0);
-				_this.handleAsThrowable(t);
+				this.handleAsThrowable(t);
 			}
 		}
 
 
 		public virtual IDimInstallerClassArgument[]  getInstallArguments()
 		{
-			DimInstallerClassArgumentsImpl _this = this;
 			try
 			{
-				return _this.getInstallerClassArgumentsInternal(_this.installArguments);
+				return this.getInstallerClassArgumentsInternal(this.installArguments);
 			}
 			catch (System.Exception throwable0)
 			{
 				java.lang.Throwable t = ThrowableWrapper.wrapThrowable(throwable0);
-				_this.handleAsThrowable(t);
+				this.handleAsThrowable(t);
 			}
 			return null;
 		}
@@ -292,53 +281,48 @@ namespace com.minonex.dim.impl
 		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
 		public virtual IDimInstallerClassArgument  createCommitArgument(System.String name, System.String value)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			return _this.createInstallerClassArgumentInternal(name, value, _this.commitArguments);
+			return this.createInstallerClassArgumentInternal(name, value, this.commitArguments);
 		}
 
 
 		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
 		public virtual IDimInstallerClassArgument  createCommitArgument(System.String name, System.String value, System.String description)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			return _this.createInstallerClassArgumentInternal(name, value, description, _this.commitArguments);
+			return this.createInstallerClassArgumentInternal(name, value, description, this.commitArguments);
 		}
 
 
 		public virtual IDimInstallerClassArgument  getCommitArgument(System.String name)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			return _this.getInstallerClassArgumentInternal(name, _this.commitArguments);
+			return this.getInstallerClassArgumentInternal(name, this.commitArguments);
 		}
 
 
 		[JavaThrownExceptions("1;com/minonex/dim/DimException;")]
 		public virtual void  deleteCommitArgument(IDimInstallerClassArgument argument)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
 			try
 			{
-				_this.deleteInstallerClassArgumentInternal(argument, _this.commitArguments);
+				this.deleteInstallerClassArgumentInternal(argument, this.commitArguments);
 			}
 			catch (System.Exception throwable0)
 			{
 				java.lang.Throwable t = ThrowableWrapper.wrapThrowable(throwable0);
-				_this.handleAsThrowable(t);
+				this.handleAsThrowable(t);
 			}
 		}
 		
 
 		public virtual IDimInstallerClassArgument[]  getCommitArguments()
 		{
-			DimInstallerClassArgumentsImpl _this = this;
 			try
 			{
-				return _this.getInstallerClassArgumentsInternal(_this.commitArguments);
+				return this.getInstallerClassArgumentsInternal(this.commitArguments);
 			}
 			catch (System.Exception throwable0)
 			{
 				java.lang.Throwable t = ThrowableWrapper.wrapThrowable(throwable0);
-				_this.handleAsThrowable(t);
+				this.handleAsThrowable(t);
 			}
 			return null;
 		}
@@ -347,53 +331,48 @@ namespace com.minonex.dim.impl
 		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
 		public virtual IDimInstallerClassArgument  createUninstallArgument(System.String name, System.String value)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			return _this.createInstallerClassArgumentInternal(name, value, _this.uninstallArguments);
+			return this.createInstallerClassArgumentInternal(name, value, this.uninstallArguments);
 		}
 
 
 		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
 		public virtual IDimInstallerClassArgument  createUninstallArgument(System.String name, System.String value, System.String description)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			return _this.createInstallerClassArgumentInternal(name, value, description, _this.uninstallArguments);
+			return this.createInstallerClassArgumentInternal(name, value, description, this.uninstallArguments);
 		}
 
 
 		public virtual IDimInstallerClassArgument  getUninstallArgument(System.String name)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			return _this.getInstallerClassArgumentInternal(name, _this.uninstallArguments);
+			return this.getInstallerClassArgumentInternal(name, this.uninstallArguments);
 		}
 
 
 		[JavaThrownExceptions("1;com/minonex/dim/DimException;")]
 		public virtual void  deleteUninstallArgument(IDimInstallerClassArgument argument)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
 			try
 			{
-				_this.deleteInstallerClassArgumentInternal(argument, _this.uninstallArguments);
+				this.deleteInstallerClassArgumentInternal(argument, this.uninstallArguments);
 			}
 			catch (System.Exception throwable0)
 			{
 				java.lang.Throwable t = ThrowableWrapper.wrapThrowable(throwable0);
-				_this.handleAsThrowable(t);
+				this.handleAsThrowable(t);
 			}
 		}
 		
 
 		public virtual IDimInstallerClassArgument[]  getUninstallArguments()
 		{
-			DimInstallerClassArgumentsImpl _this = this;
 			try
 			{
-				return _this.getInstallerClassArgumentsInternal(_this.uninstallArguments);
+				return this.getInstallerClassArgumentsInternal(this.uninstallArguments);
 			}
 			catch (System.Exception throwable0)
 			{
 				java.lang.Throwable t = ThrowableWrapper.wrapThrowable(throwable0);
-				_this.handleAsThrowable(t);
+				this.handleAsThrowable(t);
 			}
 			return null;
 		}
@@ -402,53 +381,48 @@ namespace com.minonex.dim.impl
 		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
 		public virtual IDimInstallerClassArgument  createRollbackArgument(System.String name, System.String value)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			return _this.createInstallerClassArgumentInternal(name, value, _this.rollbackArguments);
+			return this.createInstallerClassArgumentInternal(name, value, this.rollbackArguments);
 		}
 
 
 		[JavaThrownExceptions("1;com/minonex/dim/DuplicateKeyException;")]
 		public virtual IDimInstallerClassArgument  createRollbackArgument(System.String name, System.String value, System.String description)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			return _this.createInstallerClassArgumentInternal(name, value, description, _this.rollbackArguments);
+			return this.createInstallerClassArgumentInternal(name, value, description, this.rollbackArguments);
 		}
 
 
 		public virtual IDimInstallerClassArgument  getRollbackArgument(System.String name)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
-			return _this.getInstallerClassArgumentInternal(name, _this.rollbackArguments);
+			return this.getInstallerClassArgumentInternal(name, this.rollbackArguments);
 		}
 
 
 		[JavaThrownExceptions("1;com/minonex/dim/DimException;")]
 		public virtual void  deleteRollbackArgument(IDimInstallerClassArgument argument)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
 			try
 			{
-				_this.deleteInstallerClassArgumentInternal(argument, _this.rollbackArguments);
+				this.deleteInstallerClassArgumentInternal(argument, this.rollbackArguments);
 			}
 			catch (System.Exception throwable0)
 			{
 				java.lang.Throwable t = ThrowableWrapper.wrapThrowable(throwable0);
-				_this.handleAsThrowable(t);
+				this.handleAsThrowable(t);
 			}
 		}
 		
 
 		public virtual IDimInstallerClassArgument[]  getRollbackArguments()
 		{
-			DimInstallerClassArgumentsImpl _this = this;
 			try
 			{
-				return _this.getInstallerClassArgumentsInternal(_this.rollbackArguments);
+				return this.getInstallerClassArgumentsInternal(this.rollbackArguments);
 			}
 			catch (System.Exception throwable0)
 			{
 				java.lang.Throwable t = ThrowableWrapper.wrapThrowable(throwable0);
-				_this.handleAsThrowable(t);
+				this.handleAsThrowable(t);
 			}
 			return null;
 		}
@@ -467,13 +441,12 @@ namespace com.minonex.dim.impl
 		[JavaFlags(4)]
 		public override void  write(IDimXmlTextWriter writer)
 		{
-			DimInstallerClassArgumentsImpl _this = this;
 			// Phases are always written in the order install, commit, uninstall, rollback,
 			// whatever order the source document used.
-			_this.writeInstallerArguments(writer, "install", _this.installArguments);
-			_this.writeInstallerArguments(writer, "commit", _this.commitArguments);
-			_this.writeInstallerArguments(writer, "uninstall", _this.uninstallArguments);
-			_this.writeInstallerArguments(writer, "rollback", _this.rollbackArguments);
+			this.writeInstallerArguments(writer, "install", this.installArguments);
+			this.writeInstallerArguments(writer, "commit", this.commitArguments);
+			this.writeInstallerArguments(writer, "uninstall", this.uninstallArguments);
+			this.writeInstallerArguments(writer, "rollback", this.rollbackArguments);
 		}
 
 
@@ -498,21 +471,20 @@ namespace com.minonex.dim.impl
 		[JavaThrownExceptions("1;com/minonex/dim/DimException;")]
 		public virtual void  deleteAllArguments()
 		{
-			DimInstallerClassArgumentsImpl _this = this;
 			try
 			{
-				IDimInstallerClassArgument[] arguments = _this.getInstallerClassArgumentsInternal(_this.installArguments);
+				IDimInstallerClassArgument[] arguments = this.getInstallerClassArgumentsInternal(this.installArguments);
 				for (int i = 0; i < arguments.Length; i++)
-					_this.deleteInstallerClassArgumentInternal(arguments[i], _this.installArguments);
-				arguments = _this.getInstallerClassArgumentsInternal(_this.commitArguments);
+					this.deleteInstallerClassArgumentInternal(arguments[i], this.installArguments);
+				arguments = this.getInstallerClassArgumentsInternal(this.commitArguments);
 				for (int i = 0; i < arguments.Length; i++)
-					_this.deleteInstallerClassArgumentInternal(arguments[i], _this.commitArguments);
-				arguments = _this.getInstallerClassArgumentsInternal(_this.rollbackArguments);
+					this.deleteInstallerClassArgumentInternal(arguments[i], this.commitArguments);
+				arguments = this.getInstallerClassArgumentsInternal(this.rollbackArguments);
 				for (int i = 0; i < arguments.Length; i++)
-					_this.deleteInstallerClassArgumentInternal(arguments[i], _this.rollbackArguments);
-				arguments = _this.getInstallerClassArgumentsInternal(_this.uninstallArguments);
+					this.deleteInstallerClassArgumentInternal(arguments[i], this.rollbackArguments);
+				arguments = this.getInstallerClassArgumentsInternal(this.uninstallArguments);
 				for (int i = 0; i < arguments.Length; i++)
-					_this.deleteInstallerClassArgumentInternal(arguments[i], _this.uninstallArguments);
+					this.deleteInstallerClassArgumentInternal(arguments[i], this.uninstallArguments);
 			}
 			catch (System.Exception throwable0)
 			{

@@ -165,15 +165,13 @@ namespace com.minonex.dim.impl
 
 		public virtual IDimLanguage[]  getReferencedLanguages(IDimConfigurationSet refObj)
 		{
-			DimLanguageCache _this = this;
-			return _this.getReferencedLanguagesInternal(refObj);
+			return this.getReferencedLanguagesInternal(refObj);
 		}
 
 
 		public virtual IDimLanguage[]  getReferencedLanguages(IDimTargetLanguageCondition refObj)
 		{
-			DimLanguageCache _this = this;
-			return _this.getReferencedLanguagesInternal(refObj);
+			return this.getReferencedLanguagesInternal(refObj);
 		}
 
 

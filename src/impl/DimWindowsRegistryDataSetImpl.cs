@@ -122,9 +122,8 @@ namespace com.minonex.dim.impl
         {
             // The base deletion runs first, then the file reference is dropped, so a failed base
             // delete leaves the file link in place.
-            DimWindowsRegistryDataSetImpl _this = this;
             base.delete();
-            _this.removeAssociatedFileInternal();
+            this.removeAssociatedFileInternal();
         }
 
         public virtual bool is64Bit()
@@ -186,7 +185,6 @@ namespace com.minonex.dim.impl
 
         public virtual void setAssociatedFile(IDimFile file)
         {
-            DimWindowsRegistryDataSetImpl _this = this;
             Throwable throwableX;
             try
             {
@@ -217,7 +215,7 @@ namespace com.minonex.dim.impl
                  // The old file must be resolved and unregistered before the new one is added,
                  // otherwise the cache would keep a stale reference from this set to the previous
                  // file.
-                 IDimFile associatedFileInternal = _this.getAssociatedFileInternal();
+                 IDimFile associatedFileInternal = this.getAssociatedFileInternal();
                 if (associatedFileInternal != null)
                 {
                     fileCache.removeReference(associatedFileInternal, this);
@@ -236,10 +234,9 @@ namespace com.minonex.dim.impl
 
         public virtual IDimFile getAssociatedFile()
         {
-            DimWindowsRegistryDataSetImpl _this = this;
             try
             {
-                return _this.getAssociatedFileInternal();
+                return this.getAssociatedFileInternal();
             }
             catch (System.Exception throwableAsMSVMException)
             {
@@ -278,11 +275,10 @@ namespace com.minonex.dim.impl
 
         public virtual void removeAssociatedFile()
         {
-            DimWindowsRegistryDataSetImpl _this = this;
             Throwable throwableX;
             try
             {
-                _this.removeAssociatedFileInternal();
+                this.removeAssociatedFileInternal();
             }
             catch (System.Exception throwableAsMSVMException)
             {
@@ -299,8 +295,7 @@ namespace com.minonex.dim.impl
         /// </summary>
         private void removeAssociatedFileInternal()
         {
-            DimWindowsRegistryDataSetImpl _this = this;
-             IDimFile associatedFileInternal = _this.getAssociatedFileInternal();
+             IDimFile associatedFileInternal = this.getAssociatedFileInternal();
             if (associatedFileInternal != null)
             {
                 this.getFileCache().removeReference(associatedFileInternal, this);
@@ -311,9 +306,8 @@ namespace com.minonex.dim.impl
         [JavaThrownExceptions("1;com/minonex/dim/factory/DimWriteException;"), JavaFlags(4)]
         public override void writeAttributes(IDimXmlTextWriter writer)
         {
-            DimWindowsRegistryDataSetImpl _this = this;
             base.writeAttributes(writer);
-             IDimFile associatedFileInternal = _this.getAssociatedFileInternal();
+             IDimFile associatedFileInternal = this.getAssociatedFileInternal();
             // The attribute is written only when a file can be resolved, so an unresolved queued
             // reference is dropped on the next write.
             if (associatedFileInternal != null)

@@ -107,8 +107,6 @@ namespace com.minonex.dim.impl
 		/// </seealso>
 		public override void  parseChildNode(com.minonex.dim.factory.IDimXmlNode child)
 		{
-			DimXmlFileUpdateSetImpl localThis = this;
-			
 			base.parseChildNode(child);
 			System.String childName = child.getLocalName();
 			// Nodes without a local name are passed to the base and then ignored here.
@@ -129,7 +127,7 @@ namespace com.minonex.dim.impl
 				else if (StringImpl.equals("filePath", childName))
 					filePath = child.getInnerText();
 				else if (StringImpl.equals(childName, "updateOperations"))
-					localThis.parseUpdateOperations(child);
+					this.parseUpdateOperations(child);
 		}
 
 		/// <exception cref="com.minonex.dim.factory.DimParseException">thrown by AbstractDimObject.parse().
@@ -200,14 +198,11 @@ namespace com.minonex.dim.impl
 		/// </seealso>
 		public override void  delete()
 		{
-			DimXmlFileUpdateSetImpl localThis = this;
-			
-			
 			// Order: the base deletion runs first, then the file reference is dropped, then each
 			// update is deleted and the cache is emptied. Clearing the cache last means the loop
 			// sees every update.
 			base.delete();
-			localThis.removeAssociatedFileInternal();
+			this.removeAssociatedFileInternal();
 			java.util.Enumeration enum_Renamed = elementUpdateCache.elements();
 			while (enum_Renamed.hasMoreElements())
 			{
@@ -233,9 +228,6 @@ namespace com.minonex.dim.impl
 		/// </exception>
 		public virtual void  setAssociatedFile(IDimFile file)
 		{
-			DimXmlFileUpdateSetImpl localThis = this;
-			
-			
 			// Every failure, including the null check, goes through handleAsThrowable. Callers
 			// therefore only ever see runtime exceptions or errors from this method.
 			try
@@ -251,8 +243,8 @@ namespace com.minonex.dim.impl
 				
 				// Only one reference is kept: the old link is removed before the new one is added.
 				// getAssociatedFileInternal would otherwise return whichever came first.
-				DimFileCache fileCache = localThis.getFileCache();
-				IDimFile oldFile = localThis.getAssociatedFileInternal();
+				DimFileCache fileCache = this.getFileCache();
+				IDimFile oldFile = this.getAssociatedFileInternal();
 				
 				// remove any existing references to the previous file.
 				if (oldFile != null)
@@ -267,7 +259,7 @@ namespace com.minonex.dim.impl
 			catch (System.Exception t)
 			{
 				java.lang.Throwable t2;
-				localThis.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
+				this.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
 			}
 		}
 
@@ -281,19 +273,16 @@ namespace com.minonex.dim.impl
 		/// </exception>
 		public virtual IDimFile getAssociatedFile()
 		{
-			DimXmlFileUpdateSetImpl localThis = this;
-			
-			
 			try
 			{
 				// This returns null when no file is linked, which is different from the null
 				// returned after an error is handled.
-				return localThis.getAssociatedFileInternal();
+				return this.getAssociatedFileInternal();
 			}
 			catch (System.Exception t)
 			{
 				java.lang.Throwable t2;
-				localThis.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
+				this.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
 				return null;
 			}
 		}
@@ -319,17 +308,14 @@ namespace com.minonex.dim.impl
 		/// </exception>
 		public virtual void  removeAssociatedFile()
 		{
-			DimXmlFileUpdateSetImpl localThis = this;
-			
-			
 			try
 			{
-				localThis.removeAssociatedFileInternal();
+				this.removeAssociatedFileInternal();
 			}
 			catch (System.Exception t)
 			{
 				java.lang.Throwable t2;
-				localThis.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
+				this.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
 			}
 		}
 
@@ -339,9 +325,7 @@ namespace com.minonex.dim.impl
 		/// </summary>
 		private void  removeAssociatedFileInternal()
 		{
-			DimXmlFileUpdateSetImpl localThis = this;
-			
-			IDimFile assocFile = localThis.getAssociatedFileInternal();
+			IDimFile assocFile = this.getAssociatedFileInternal();
 			if (assocFile != null)
 				getFileCache().removeReference(assocFile, this);
 		}
@@ -379,9 +363,6 @@ namespace com.minonex.dim.impl
 		/// </exception>
 		public virtual void  setFilePath(System.String filePath)
 		{
-			DimXmlFileUpdateSetImpl localThis = this;
-			
-			
 			try
 			{
 				// Null is rejected, but an empty string is accepted and stored as is.
@@ -390,14 +371,14 @@ namespace com.minonex.dim.impl
 				
 				// The associated file is unlinked first so that the two sources are never both
 				// active.
-				localThis.removeAssociatedFileInternal();
+				this.removeAssociatedFileInternal();
 				
 				this.filePath = filePath;
 			}
 			catch (System.Exception t)
 			{
 				java.lang.Throwable t2;
-				localThis.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
+				this.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
 			}
 		}
 
@@ -467,16 +448,13 @@ namespace com.minonex.dim.impl
 		/// </exception>
 		public virtual IDimXmlElementUpdate createXmlElementUpdate(System.String xPath)
 		{
-			DimXmlFileUpdateSetImpl localThis = this;
-			
-			
 			try
 			{
 				// Blank or whitespace-only XPaths are rejected because the XPath is the cache key.
 				if (xPath == null || StringImpl.length(StringImpl.trim(xPath)) == 0)
 					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.String[]{"xPath"}));
 				
-				DimXmlElementUpdateImpl elemUpdate = new DimXmlElementUpdateImpl(xPath, getDimImpl(), localThis);
+				DimXmlElementUpdateImpl elemUpdate = new DimXmlElementUpdateImpl(xPath, getDimImpl(), this);
 				// This throws DuplicateKeyException when the XPath is already used.
 				// handleAsDuplicateKeyException rethrows it unchanged instead of wrapping it.
 				elementUpdateCache.store(elemUpdate);
@@ -486,7 +464,7 @@ namespace com.minonex.dim.impl
 			catch (System.Exception t)
 			{
 				java.lang.Throwable t2;
-				localThis.handleAsDuplicateKeyException(t2 = ThrowableWrapper.wrapThrowable(t));
+				this.handleAsDuplicateKeyException(t2 = ThrowableWrapper.wrapThrowable(t));
 				
 				return null;
 			}
@@ -505,10 +483,6 @@ namespace com.minonex.dim.impl
 		/// </exception>
 		public virtual IDimXmlElementUpdate getXmlElementUpdate(System.String xPath)
 		{
-			DimXmlFileUpdateSetImpl localThis = this;
-			
-			
-			
 			try
 			{
 				// An empty XPath is an error here rather than a lookup that misses.
@@ -520,7 +494,7 @@ namespace com.minonex.dim.impl
 			catch (System.Exception t)
 			{
 				java.lang.Throwable t2;
-				localThis.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
+				this.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
 				
 				return null;
 			}
@@ -613,8 +587,6 @@ namespace com.minonex.dim.impl
 		/// </seealso>
 		public override void  writeInternal(com.minonex.dim.factory.IDimXmlTextWriter writer)
 		{
-			DimXmlFileUpdateSetImpl localThis = this;
-			
 			java.util.Enumeration enum_Renamed;
 			base.writeInternal(writer);
 			// filePath takes precedence when writing. If both are somehow present, only filePath
@@ -627,7 +599,7 @@ namespace com.minonex.dim.impl
 			}
 			else
 			{
-				IDimFile associatedFile = localThis.getAssociatedFileInternal();
+				IDimFile associatedFile = this.getAssociatedFileInternal();
 				if (associatedFile != null)
 				{
 					writer.writeStartElement("associatedFile");

@@ -58,11 +58,9 @@ namespace com.minonex.dim.impl
 		/// </param>
 		public virtual void  handleAsThrowable(java.lang.Throwable th)
 		{
-			ErrorManager localThis = this;
-			
 			// The error is recorded before rethrowing, so getLastError reflects it even though
 			// these methods never return normally.
-			localThis.setLastError(th);
+			this.setLastError(th);
 			
 			// Runtime exceptions and errors always pass through unchanged. Only checked throwables
 			// are converted, and the class name and message are carried into the new text.
@@ -90,8 +88,7 @@ namespace com.minonex.dim.impl
 		/// </exception>
 		public virtual void  handleAsDimException(java.lang.Throwable th)
 		{
-			ErrorManager localThis = this;
-			localThis.setLastError(th);
+			this.setLastError(th);
 			
 			// The specific type is checked first. Once it has been dealt with, RuntimeException
 			// and Error pass through unchanged in every handler.
@@ -124,8 +121,7 @@ namespace com.minonex.dim.impl
 		/// </exception>
 		public virtual void  handleAsDuplicateKeyException(java.lang.Throwable th)
 		{
-			ErrorManager localThis = this;
-			localThis.setLastError(th);
+			this.setLastError(th);
 			
 			if (th is DuplicateKeyException)
 				throw (DuplicateKeyException) th;
@@ -154,8 +150,7 @@ namespace com.minonex.dim.impl
 		/// </exception>
 		public virtual void  handleAsDimParseException(java.lang.Throwable th)
 		{
-			ErrorManager localThis = this;
-			localThis.setLastError(th);
+			this.setLastError(th);
 			
 			if (th is com.minonex.dim.factory.DimParseException)
 				throw (com.minonex.dim.factory.DimParseException) th;
@@ -184,8 +179,7 @@ namespace com.minonex.dim.impl
 		/// </exception>
 		public virtual void  handleAsDimWriteException(java.lang.Throwable th)
 		{
-			ErrorManager localThis = this;
-			localThis.setLastError(th);
+			this.setLastError(th);
 			
 			if (th is com.minonex.dim.factory.DimWriteException)
 				throw (com.minonex.dim.factory.DimWriteException) th;
