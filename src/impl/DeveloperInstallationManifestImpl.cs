@@ -680,9 +680,9 @@ namespace com.minonex.dim.impl
                     this.uuid = uuid;
                 }
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
             }
         }
@@ -699,9 +699,9 @@ namespace com.minonex.dim.impl
             {
                 return conditionSetCache.createConditionSet(id, operatorType);
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -720,9 +720,9 @@ namespace com.minonex.dim.impl
                 condSet.setComments(comments);
                 return condSet;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -734,9 +734,9 @@ namespace com.minonex.dim.impl
             {
                 return conditionSetCache.getConditionSet(id);
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsThrowable(thr_);
                 return null;
             }
@@ -752,9 +752,9 @@ namespace com.minonex.dim.impl
                 conditionSetCache.validateConditionSetDeletion(conditionSet);
                 conditionSetCache.deleteConditionSet(conditionSet);
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDimException(thr_);
             }
         }
@@ -765,9 +765,9 @@ namespace com.minonex.dim.impl
             {
                 return conditionSetCache.getConditionSets();
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsThrowable(thr_);
                 return null;
             }
@@ -781,9 +781,9 @@ namespace com.minonex.dim.impl
             {
                 return languageCache.createLanguage(id, name, country, variant);
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -799,9 +799,9 @@ namespace com.minonex.dim.impl
                 lang.setComments(comments);
                 return lang;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -813,9 +813,9 @@ namespace com.minonex.dim.impl
             {
                 return languageCache.getLanguage(id);
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsThrowable(thr_);
                 return null;
             }
@@ -829,9 +829,9 @@ namespace com.minonex.dim.impl
                 languageCache.validateLanguageDeletion(language);
                 languageCache.deleteLanguage(language);
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDimException(thr_);
             }
         }
@@ -842,9 +842,9 @@ namespace com.minonex.dim.impl
             {
                 return languageCache.getLanguages();
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsThrowable(thr_);
                 return null;
             }
@@ -857,9 +857,9 @@ namespace com.minonex.dim.impl
             {
                 return platformCache.createPlatform(id, osType);
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -879,9 +879,9 @@ namespace com.minonex.dim.impl
                 plat.setOSMinorVersion(osMinorVersion);
                 return plat;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -901,9 +901,9 @@ namespace com.minonex.dim.impl
                 plat.setArchitectureType(architectureType);
                 return plat;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -924,9 +924,9 @@ namespace com.minonex.dim.impl
                 plat.setComments(comments);
                 return plat;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -948,9 +948,9 @@ namespace com.minonex.dim.impl
                 plat.setComments(comments);
                 return plat;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -962,9 +962,9 @@ namespace com.minonex.dim.impl
             {
                 return platformCache.getPlatform(id);
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsThrowable(thr_);
                 return null;
             }
@@ -978,9 +978,9 @@ namespace com.minonex.dim.impl
                 platformCache.validatePlatformDeletion(platform);
                 platformCache.deletePlatform(platform);
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDimException(thr_);
             }
         }
@@ -991,9 +991,9 @@ namespace com.minonex.dim.impl
             {
                 return platformCache.getPlatforms();
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsThrowable(thr_);
                 return null;
             }
@@ -1031,9 +1031,9 @@ namespace com.minonex.dim.impl
 
                 return var;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -1049,9 +1049,9 @@ namespace com.minonex.dim.impl
                 var.setDescription(description);
                 return var;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -1072,9 +1072,9 @@ namespace com.minonex.dim.impl
 
                 return (IDimBuildVariable)buildVariables.retrieve(name);
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsThrowable(thr_);
                 return null;
             }
@@ -1093,9 +1093,9 @@ namespace com.minonex.dim.impl
                     ((DimBuildVariableImpl)buildVariable).delete();
                 }
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDimException(thr_);
             }
         }
@@ -1119,9 +1119,9 @@ namespace com.minonex.dim.impl
 
                 return arrayOfVars;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsThrowable(thr_);
                 return null;
             }
@@ -1156,9 +1156,9 @@ namespace com.minonex.dim.impl
 
                 return var;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -1174,9 +1174,9 @@ namespace com.minonex.dim.impl
                 var.setDescription(description);
                 return var;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -1197,9 +1197,9 @@ namespace com.minonex.dim.impl
 
                 return (IDimRuntimeVariable)runtimeVariables.retrieve(name);
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsThrowable(thr_);
                 return null;
             }
@@ -1218,9 +1218,9 @@ namespace com.minonex.dim.impl
                     ((DimRuntimeVariableImpl)runtimeVariable).delete();
                 }
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDimException(thr_);
             }
         }
@@ -1241,9 +1241,9 @@ namespace com.minonex.dim.impl
 
                 return arrayOfVars;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsThrowable(thr_);
                 return null;
             }
@@ -1260,9 +1260,9 @@ namespace com.minonex.dim.impl
                     com.minonex.dim.util.ReferenceUtil.getReferenceUtil().createReferenceId(),
                     dimUuid);
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -1315,9 +1315,9 @@ namespace com.minonex.dim.impl
 
                 return ddep;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDuplicateKeyException(thr_);
                 return null;
             }
@@ -1338,9 +1338,9 @@ namespace com.minonex.dim.impl
 
                 return (IDimDependency)dependencyCache.retrieve(id);
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsThrowable(thr_);
                 return null;
             }
@@ -1359,9 +1359,9 @@ namespace com.minonex.dim.impl
                     ((AbstractDimObject)dependency).delete();
                 }
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsDimException(thr_);
             }
         }
@@ -1382,9 +1382,9 @@ namespace com.minonex.dim.impl
 
                 return arrayOfDeps;
             }
-            catch (System.Exception unused)
+            catch (System.Exception t)
             {
-                Throwable thr_ = ThrowableWrapper.wrapThrowable(unused);
+                Throwable thr_ = ThrowableWrapper.wrapThrowable(t);
                 handleAsThrowable(thr_);
                 return null;
             }

@@ -258,8 +258,7 @@ namespace com.minonex.dim.impl
 			}
 			catch (System.Exception t)
 			{
-				java.lang.Throwable t2;
-				this.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
+				this.handleAsThrowable(ThrowableWrapper.wrapThrowable(t));
 			}
 		}
 
@@ -281,8 +280,7 @@ namespace com.minonex.dim.impl
 			}
 			catch (System.Exception t)
 			{
-				java.lang.Throwable t2;
-				this.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
+				this.handleAsThrowable(ThrowableWrapper.wrapThrowable(t));
 				return null;
 			}
 		}
@@ -314,8 +312,7 @@ namespace com.minonex.dim.impl
 			}
 			catch (System.Exception t)
 			{
-				java.lang.Throwable t2;
-				this.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
+				this.handleAsThrowable(ThrowableWrapper.wrapThrowable(t));
 			}
 		}
 
@@ -377,8 +374,7 @@ namespace com.minonex.dim.impl
 			}
 			catch (System.Exception t)
 			{
-				java.lang.Throwable t2;
-				this.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
+				this.handleAsThrowable(ThrowableWrapper.wrapThrowable(t));
 			}
 		}
 
@@ -463,8 +459,7 @@ namespace com.minonex.dim.impl
 			}
 			catch (System.Exception t)
 			{
-				java.lang.Throwable t2;
-				this.handleAsDuplicateKeyException(t2 = ThrowableWrapper.wrapThrowable(t));
+				this.handleAsDuplicateKeyException(ThrowableWrapper.wrapThrowable(t));
 				
 				return null;
 			}
@@ -493,8 +488,7 @@ namespace com.minonex.dim.impl
 			}
 			catch (System.Exception t)
 			{
-				java.lang.Throwable t2;
-				this.handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
+				this.handleAsThrowable(ThrowableWrapper.wrapThrowable(t));
 				
 				return null;
 			}
@@ -529,8 +523,7 @@ namespace com.minonex.dim.impl
 			}
 			catch (System.Exception t)
 			{
-				java.lang.Throwable t2;
-				handleAsDimException(t2 = ThrowableWrapper.wrapThrowable(t));
+				handleAsDimException(ThrowableWrapper.wrapThrowable(t));
 			}
 		}
 
@@ -563,8 +556,7 @@ namespace com.minonex.dim.impl
 			}
 			catch (System.Exception t)
 			{
-				java.lang.Throwable t2;
-				handleAsThrowable(t2 = ThrowableWrapper.wrapThrowable(t));
+				handleAsThrowable(ThrowableWrapper.wrapThrowable(t));
 				
 				return null;
 			}
