@@ -555,24 +555,16 @@ namespace com.minonex.dim.factory
 		/// </summary>
 		private bool shouldWriteAttribute(System.String value, System.String defaultValue)
 		{
-			bool cond = true;
-
-			int tmpCond;
 			// A null value is never written, whatever the default, so optional attributes left
 			// unset produce no output.
-			if (value != null) 
-				tmpCond = 1; 
-			else 
-				tmpCond = 0;
-
-			bool tempCond = tmpCond != 0;
-			if (tempCond && defaultValue != null)
+			bool write = value != null;
+			if (write && defaultValue != null)
 			{
-				// XOR with true negates the equality: equal strings give false (skip) and
-				// different strings give true (write). The comparison is exact and case-sensitive.
-				tempCond = value.Equals(defaultValue) ^ cond;
+				// Equal strings give false (skip) and different strings give true (write). The
+				// comparison is exact and case-sensitive.
+				write = !value.Equals(defaultValue);
 			}
-			return tempCond;
+			return write;
 		}
 		
 		/// <summary>

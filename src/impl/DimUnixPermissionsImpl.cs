@@ -92,17 +92,17 @@ namespace com.minonex.dim.impl
         {
             // The mode is written in decimal, for example 0x1FF is written as "511". A mode of 0
             // is passed as the default, presumably so it can be left out.
-            writer.writeAttributeString("mode", Integer.toString(this.mode), Integer.toString(0));
+            writer.writeAttributeString("mode", Integer.toString(this.mode), Integer.toString(DEFAULT_MODE_VALUE));
         }
 
         public override string ToString()
         {
             // Example: mode 0x1FF prints "owner (rwx)  group (rwx)  world (rwx)". Unset bits are
             // simply left out, with no '-' placeholder.
-            string str = new StringBuffer().append(!this.getModeState(1) ? "" : "r").append(!this.getModeState(2) ? "" : "w").append(!this.getModeState(4) ? "" : "x").ToString();
-            string str2 = new StringBuffer().append(!this.getModeState(8) ? "" : "r").append(!this.getModeState(0x10) ? "" : "w").append(!this.getModeState(0x20) ? "" : "x").ToString();
-            string str3 = new StringBuffer().append(!this.getModeState(0x40) ? "" : "r").append(!this.getModeState(0x80) ? "" : "w").append(!this.getModeState(0x100) ? "" : "x").ToString();
-            return new StringBuffer().append("owner (").append(str).append(")  group (").append(str2).append(")  world (").append(str3).append(")").ToString();
+            string owner = new StringBuffer().append(!this.getModeState(IDimUnixPermissions.OWNER_READABLE) ? "" : "r").append(!this.getModeState(IDimUnixPermissions.OWNER_WRITEABLE) ? "" : "w").append(!this.getModeState(IDimUnixPermissions.OWNER_EXECUTABLE) ? "" : "x").ToString();
+            string group = new StringBuffer().append(!this.getModeState(IDimUnixPermissions.GROUP_READABLE) ? "" : "r").append(!this.getModeState(IDimUnixPermissions.GROUP_WRITEABLE) ? "" : "w").append(!this.getModeState(IDimUnixPermissions.GROUP_EXECUTABLE) ? "" : "x").ToString();
+            string world = new StringBuffer().append(!this.getModeState(IDimUnixPermissions.WORLD_READABLE) ? "" : "r").append(!this.getModeState(IDimUnixPermissions.WORLD_WRITEABLE) ? "" : "w").append(!this.getModeState(IDimUnixPermissions.WORLD_EXECUTABLE) ? "" : "x").ToString();
+            return new StringBuffer().append("owner (").append(owner).append(")  group (").append(group).append(")  world (").append(world).append(")").ToString();
         }
     }
 }

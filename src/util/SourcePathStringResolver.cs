@@ -53,8 +53,7 @@ namespace com.minonex.dim.util
 			st.ordinaryChar(')');
 			try
 			{
-				// -1 is StreamTokenizer.TT_EOF.
-				for (int token; (token = st.nextToken()) != -1;)
+				for (int token; (token = st.nextToken()) != StreamTokenizer.TT_EOF;)
 				{
 					switch (token)
 					{
@@ -166,7 +165,7 @@ namespace com.minonex.dim.util
 								break;
 							case '\n':
 							// Input ending before the closing ')' is an error.
-							case -1:
+							case StreamTokenizer.TT_EOF:
 								throw new StringResolverException("Unexpected EOF in BuildVariableToken()");
 							default:
 								// Words are trimmed, so "$( NAME )" looks up "NAME".
