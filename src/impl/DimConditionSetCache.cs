@@ -17,7 +17,6 @@ namespace com.minonex.dim.impl
 		/// </summary>
 		public virtual void queueConditionSet(IDimConditionSet conditionSet)
 		{
-			string tmpId = null;
 			if (conditionSet == null)
 			{
 				throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new string[]
@@ -25,8 +24,7 @@ namespace com.minonex.dim.impl
 					"conditionSet"
 				}));
 			}
-			tmpId = conditionSet.getId();
-			this.queueReferenceableObject(tmpId, "id", conditionSet);
+			this.queueReferenceableObject(conditionSet.getId(), "id", conditionSet);
 		}
 		public virtual void queueConditionSetReference(string id, IDimConfigurationSet refObject)
 		{

@@ -188,11 +188,11 @@ namespace com.minonex.dim.impl
 				// one slot per cached link; an empty cache gives an empty array, not null.
 				int num = this.linkCache.size();
 				IDimUnixSymbolicLink[] array = new IDimUnixSymbolicLink[num];
-				int num2 = 0;
+				int index = 0;
 				Enumeration enumeration = this.linkCache.elements();
 				while (enumeration.hasMoreElements())
 				{
-					array[num2++] = (IDimUnixSymbolicLink)enumeration.nextElement();
+					array[index++] = (IDimUnixSymbolicLink)enumeration.nextElement();
 				}
 				return array;
 			}

@@ -90,17 +90,17 @@ namespace com.minonex.dim.impl {
                 else if (attributeName.Equals("logVisits")) visits = DimUtils.convertStringToBoolean(attr.getValue());
                 else if (attributeName.Equals("indexThisResource")) indexResource = DimUtils.convertStringToBoolean(attr.getValue());
             }
-            Enumeration e2 = node.children();
-            while (e2.hasMoreElements()) {
-                IDimXmlNode node2 = (IDimXmlNode)e2.nextElement();
-                String childName = node2.getLocalName();
+            Enumeration children = node.children();
+            while (children.hasMoreElements()) {
+                IDimXmlNode child = (IDimXmlNode)children.nextElement();
+                String childName = child.getLocalName();
                 // The else branches bind to the inner if, so children with a null local name are
                 // skipped. Unknown children are ignored. If targetLocation appears more than once,
                 // the last one wins.
-                if (childName != null) if (childName.Equals("targetLocation")) targetLocationValue = node2.getInnerText();
-                    else if (childName.Equals("applicationInfo")) app.parse(node2);
-                    else if (childName.Equals("securityInfo")) sec.parse(node2);
-                    else if (childName.Equals("defaultDocuments")) this.parseDefaultDocuments(node2);
+                if (childName != null) if (childName.Equals("targetLocation")) targetLocationValue = child.getInnerText();
+                    else if (childName.Equals("applicationInfo")) app.parse(child);
+                    else if (childName.Equals("securityInfo")) sec.parse(child);
+                    else if (childName.Equals("defaultDocuments")) this.parseDefaultDocuments(child);
             }
             // Validation runs only after every attribute and child has been read, so a missing
             // name is reported even when it is the last thing in the element. The fields are
@@ -120,10 +120,10 @@ namespace com.minonex.dim.impl {
         private void parseDefaultDocuments(IDimXmlNode node) {
             Enumeration e = node.children();
             while (e.hasMoreElements()) {
-                IDimXmlNode node2 = (IDimXmlNode)e.nextElement();
-                String s = node2.getLocalName();
+                IDimXmlNode child = (IDimXmlNode)e.nextElement();
+                String s = child.getLocalName();
                 if (s != null && s.Equals("document")) 
-                    parseDocument(node2);
+                    parseDocument(child);
             }
         }
         [JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]

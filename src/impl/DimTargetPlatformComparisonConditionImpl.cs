@@ -63,8 +63,8 @@ namespace com.minonex.dim.impl
                     // A whitespace-only value counts as missing, the same as a null one.
                     if ((str == null) || (((str.Trim()).Length) == 0))
                     {
-                        string[] textArray2 = new string[] { this.getElementName(), "platform" };
-                        throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", textArray2));
+                        string[] args = new string[] { this.getElementName(), "platform" };
+                        throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", args));
                     }
                     // The id is only queued here. The cache resolves it to a platform later,
                     // because the platform it names may not have been parsed yet.
@@ -102,8 +102,8 @@ namespace com.minonex.dim.impl
                     }
                     else
                     {
-                        string[] textArray1 = new string[] { localName, str };
-                        throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", textArray1));
+                        string[] args = new string[] { localName, str };
+                        throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.invalidEnumerationValue", args));
                     }
                 }
             }
@@ -117,8 +117,8 @@ namespace com.minonex.dim.impl
             // attribute appeared at all.
             if (!this.platformParsed)
             {
-                string[] textArray1 = new string[] { baseNode.getLocalName(), "platform" };
-                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", textArray1));
+                string[] args = new string[] { baseNode.getLocalName(), "platform" };
+                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", args));
             }
         }
 

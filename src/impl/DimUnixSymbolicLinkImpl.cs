@@ -79,13 +79,13 @@ namespace com.minonex.dim.impl
             // repeats, the last one wins.
             if ((name == null) || (((name.Trim()).Length) == 0))
             {
-                string[] textArray1 = new string[] { node.getLocalName(), "name" };
-                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", textArray1));
+                string[] args = new string[] { node.getLocalName(), "name" };
+                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", args));
             }
             if ((target == null) || (((target.Trim()).Length) == 0))
             {
-                string[] textArray2 = new string[] { node.getLocalName(), "target" };
-                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", textArray2));
+                string[] args = new string[] { node.getLocalName(), "target" };
+                throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", args));
             }
             // Values are assigned directly, without changeUniqueIdentifier, so parsing does not go
             // through the duplicate-name check that setName applies.

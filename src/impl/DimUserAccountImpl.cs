@@ -149,8 +149,8 @@ namespace com.minonex.dim.impl
                     // attribute's own name, not the element name.
                     if ((innerText == null) || (((innerText.Trim()).Length) == 0))
                     {
-                        string[] textArray1 = new string[] { localName, "name" };
-                        throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", textArray1));
+                        string[] args = new string[] { localName, "name" };
+                        throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", args));
                     }
                     // A duplicate group name is ignored instead of raising an error.
                     if (!this.groups.containsKey(innerText))
@@ -284,8 +284,7 @@ namespace com.minonex.dim.impl
             int index = 0;
             for (java.util.Enumeration enumeration = this.groups.keys(); enumeration.hasMoreElements(); ++index)
             {
-                object obj2 = enumeration.nextElement();
-                strArray[index] = (string) obj2;
+                strArray[index] = (string) enumeration.nextElement();
             }
             return strArray;
         }

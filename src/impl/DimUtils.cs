@@ -49,38 +49,38 @@ namespace com.minonex.dim.impl
         {
             // Ids start with a letter or '_', followed by letters, digits, '_' or '.'. For
             // example, "_a.b1" is valid, while "1a" and "" are not.
-            bool flag = (refId != null) && (refId.Length > 0);
-            if (flag)
+            bool valid = (refId != null) && (refId.Length > 0);
+            if (valid)
             {
                 char ch = refId[0];
                 if ((ch != '_') && !Character.isLetter(ch))
                 {
-                    flag = false;
+                    valid = false;
                 }
             }
-            if (flag)
+            if (valid)
             {
-                for (int i = 1; flag && (i < refId.Length); i++)
+                for (int i = 1; valid && (i < refId.Length); i++)
                 {
-                    char ch2 = refId[i];
-                    if (((ch2 != '.') && (ch2 != '_')) && !Character.isLetterOrDigit(ch2))
+                    char ch = refId[i];
+                    if (((ch != '.') && (ch != '_')) && !Character.isLetterOrDigit(ch))
                     {
-                        flag = false;
+                        valid = false;
                     }
                 }
             }
-            return flag;
+            return valid;
         }
 
         public static bool convertStringToBoolean(string value)
         {
-            bool flag = false;
+            bool result = false;
             // Matching is exact and case-sensitive. Null and every other value give false.
             if ((value != null) && System.String.Equals(value, "true"))
             {
-                flag = true;
+                result = true;
             }
-            return flag;
+            return result;
         }
 
         public static string convertBooleanToString(bool value)

@@ -204,12 +204,12 @@ namespace com.minonex.dim.impl
                 // The array is sized from the cache before enumerating; it assumes the enumeration
                 // yields exactly size() elements, e.g. 3 stored sets fill indices 0 to 2.
                 IDimWindowsRegistryDataSet[] datasets = new IDimWindowsRegistryDataSet[sz];
-                int num2 = 0;
+                int index = 0;
                  Enumeration configSets = this.dataSetCache.elements();
                 while (configSets.hasMoreElements())
                 {
-                    datasets[num2] = (IDimWindowsRegistryDataSet) configSets.nextElement();
-                    num2++;
+                    datasets[index] = (IDimWindowsRegistryDataSet) configSets.nextElement();
+                    index++;
                 }
                 return datasets;
             }
