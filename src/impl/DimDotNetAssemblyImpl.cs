@@ -74,17 +74,17 @@ namespace com.minonex.dim.impl
 			{
 				if (localName.Equals("dotNetAssemblyFile"))
 				{
-					System.String value_Renamed = attrib.getValue();
+					System.String value = attrib.getValue();
 					// A blank or whitespace-only reference is rejected at once. It would otherwise
 					// be queued and only fail later when the reference is resolved.
-					if (value_Renamed == null || value_Renamed.Trim().Length == 0)
+					if (value == null || value.Trim().Length == 0)
 					{
 						throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingAttribute", new System.String[]{ELEMENT_NAME, "dotNetAssemblyFile"}));
 					}
 					
 					// The reference is queued rather than looked up, so the target file may appear
 					// later in the document. The flag records only that the attribute was present.
-					getFileCache().queueFileReference(value_Renamed, this);
+					getFileCache().queueFileReference(value, this);
 					this.parsedAssemblyFile = true;
 				}
 				else if (localName.Equals("containsInstallerClass"))

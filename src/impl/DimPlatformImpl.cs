@@ -239,8 +239,8 @@ public class DimPlatformImpl : AbstractDimObject, IDimPlatform
 			// A null OS type is refused here because write emits os as a required attribute.
 			if (osType == null)
 			{
-				System.String[] args_Renamed = new System.String[]{"osType"};
-				throw new System.ArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", args_Renamed));
+				System.String[] args = new System.String[]{"osType"};
+				throw new System.ArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", args));
 			}
 			
 			this.osType = osType;

@@ -518,11 +518,11 @@ namespace com.minonex.dim.impl
             writer.writeRequiredAttributeString("uuid", this.uuid);
             writer.writeRequiredAttributeString("name", this.name);
             // optional values
-            com.minonex.dim.IDimFile ref_Renamed = this.getTargetInternal();
+            com.minonex.dim.IDimFile targetFile = this.getTargetInternal();
             // The target attribute appears only when a file is referenced; it holds the file's
             // refId, not a path.
-            if (ref_Renamed != null)
-                writer.writeAttributeString("target", ref_Renamed.getRefId(), com.minonex.dim.impl.DimShortcutImpl.DEFAULT_TARGET_VALUE);
+            if (targetFile != null)
+                writer.writeAttributeString("target", targetFile.getRefId(), com.minonex.dim.impl.DimShortcutImpl.DEFAULT_TARGET_VALUE);
             writer.writeAttributeString("arguments", this.arguments, com.minonex.dim.impl.DimShortcutImpl.DEFAULT_ARGS_VALUE);
             writer.writeAttributeString("workingDirectory", this.workdir, com.minonex.dim.impl.DimShortcutImpl.DEFAULT_WORKDIR_VALUE);
             // Optional values are passed with their defaults; for example a hotKey of 0 or run

@@ -139,10 +139,10 @@ namespace com.minonex.dim.impl
 				int size = virtualDirectorySetCache.size();
 				IDimIISVirtualDirectorySet[] sets = new IDimIISVirtualDirectorySet[size];
 				int i = 0;
-				java.util.Enumeration enum_Renamed = this.virtualDirectorySetCache.elements();
-				while (enum_Renamed.hasMoreElements())
+				java.util.Enumeration enumeration = this.virtualDirectorySetCache.elements();
+				while (enumeration.hasMoreElements())
 				{
-					sets[i++] = (IDimIISVirtualDirectorySet) enum_Renamed.nextElement();
+					sets[i++] = (IDimIISVirtualDirectorySet) enumeration.nextElement();
 				}
 				return sets;
 			}
@@ -162,10 +162,10 @@ namespace com.minonex.dim.impl
 		/// <exception cref="DimWriteException"></exception>
 		public override void  write(IDimXmlTextWriter writer)
 		{
-			java.util.Enumeration enum_Renamed = this.virtualDirectorySetCache.elements();
-			while (enum_Renamed.hasMoreElements())
+			java.util.Enumeration enumeration = this.virtualDirectorySetCache.elements();
+			while (enumeration.hasMoreElements())
 			{
-				DimIISVirtualDirectorySetImpl virtualDirectorySet = (DimIISVirtualDirectorySetImpl) enum_Renamed.nextElement();
+				DimIISVirtualDirectorySetImpl virtualDirectorySet = (DimIISVirtualDirectorySetImpl) enumeration.nextElement();
 				
 				// Each set is wrapped in its own element; the set's write produces only the
 				// content.

@@ -186,10 +186,10 @@ namespace com.minonex.dim.impl
 			
 			// Every element update must pass its own check before the set counts as deletable.
 			base.validateDeletion();
-			java.util.Enumeration enum_Renamed = elementUpdateCache.elements();
-			while (enum_Renamed.hasMoreElements())
+			java.util.Enumeration enumeration = elementUpdateCache.elements();
+			while (enumeration.hasMoreElements())
 			{
-				DimXmlElementUpdateImpl update = (DimXmlElementUpdateImpl) enum_Renamed.nextElement();
+				DimXmlElementUpdateImpl update = (DimXmlElementUpdateImpl) enumeration.nextElement();
 				update.validateDeletion();
 			}
 		}
@@ -203,10 +203,10 @@ namespace com.minonex.dim.impl
 			// sees every update.
 			base.delete();
 			this.removeAssociatedFileInternal();
-			java.util.Enumeration enum_Renamed = elementUpdateCache.elements();
-			while (enum_Renamed.hasMoreElements())
+			java.util.Enumeration enumeration = elementUpdateCache.elements();
+			while (enumeration.hasMoreElements())
 			{
-				DimXmlElementUpdateImpl update = (DimXmlElementUpdateImpl) enum_Renamed.nextElement();
+				DimXmlElementUpdateImpl update = (DimXmlElementUpdateImpl) enumeration.nextElement();
 				update.delete();
 			}
 			elementUpdateCache.clear();
@@ -545,11 +545,11 @@ namespace com.minonex.dim.impl
 				// changing during the loop; otherwise indexing can fail or slots can stay null.
 				int len = elementUpdateCache.size();
 				result = new IDimXmlElementUpdate[len];
-				java.util.Enumeration enum_Renamed = elementUpdateCache.elements();
+				java.util.Enumeration enumeration = elementUpdateCache.elements();
 				int idx = 0;
-				while (enum_Renamed.hasMoreElements())
+				while (enumeration.hasMoreElements())
 				{
-					result[idx++] = (IDimXmlElementUpdate) enum_Renamed.nextElement();
+					result[idx++] = (IDimXmlElementUpdate) enumeration.nextElement();
 				}
 				
 				return result;
@@ -579,7 +579,7 @@ namespace com.minonex.dim.impl
 		/// </seealso>
 		public override void  writeInternal(com.minonex.dim.factory.IDimXmlTextWriter writer)
 		{
-			java.util.Enumeration enum_Renamed;
+			java.util.Enumeration enumeration;
 			base.writeInternal(writer);
 			// filePath takes precedence when writing. If both are somehow present, only filePath
 			// is written, and that is the combination validateParse rejects when reading.
@@ -604,10 +604,10 @@ namespace com.minonex.dim.impl
 			writer.writeStartElement("updateOperations");
 			
 			// get a list of the updateOperations
-			enum_Renamed = elementUpdateCache.elements();
-			while (enum_Renamed.hasMoreElements())
+			enumeration = elementUpdateCache.elements();
+			while (enumeration.hasMoreElements())
 			{
-				DimXmlElementUpdateImpl update = (DimXmlElementUpdateImpl) enum_Renamed.nextElement();
+				DimXmlElementUpdateImpl update = (DimXmlElementUpdateImpl) enumeration.nextElement();
 				writer.writeStartElement("XMLElement");
 				update.write(writer);
 				writer.writeEndElement();
