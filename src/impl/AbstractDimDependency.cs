@@ -69,7 +69,7 @@ namespace com.minonex.dim.impl
 							// including an empty string, fails the parse and reports both the
 							// attribute name and the rejected value.
 							if ((StringImpl.equals(DependencyRelationshipType.REQUIRES.getXmlString(),
-								(Object)value)))
+								value)))
 							{
 								this.relationshipType = DependencyRelationshipType.REQUIRES;
 							}
@@ -103,7 +103,7 @@ namespace com.minonex.dim.impl
 		{
 			// The ID check runs here rather than in parseAttribute, because a missing ID attribute
 			// never reaches parseAttribute. An ID made only of whitespace is rejected too.
-			if (((Object)this.id) == null || StringImpl.length(StringImpl.trim(this.id)) == 0)
+			if (this.id == null || StringImpl.length(StringImpl.trim(this.id)) == 0)
 			{
 				
 				throw new com.minonex.dim.factory.DimParseException(LocalizedStringResolver.resolve(
@@ -125,14 +125,14 @@ namespace com.minonex.dim.impl
 		{
 			try
 			{
-				if (((Object)id) == null || StringImpl.length(StringImpl.trim(id)) == 0)
+				if (id == null || StringImpl.length(StringImpl.trim(id)) == 0)
 				{
 					
 					throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[] { "id" }));
 				}
 				// Skipped when the ID is unchanged, so reassigning the same ID never goes through
 				// changeUniqueIdentifier and cannot trip its duplicate check.
-				if (!(StringImpl.equals(id, (Object)this.id)))
+				if (!(StringImpl.equals(id, this.id)))
 				{
 					// Registers the new key before the field changes. If this throws, the catch
 					// below runs and this.id keeps its old value.

@@ -268,7 +268,7 @@ namespace com.minonex.dim.impl {
             try {
                 // The INF file is matched by reference identity, not by equality. A null file
                 // passes through to deleteFileInternal.
-                if (file != null && (object) file == (object) this.getInfFileInternal()) {
+                if (file != null && file == this.getInfFileInternal()) {
                     // The INF file cannot be deleted this way. Use setInfFile to replace it
                     // instead.
                     throw new DimException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "DimDeviceDriverImpl.deleteError.infFile"));

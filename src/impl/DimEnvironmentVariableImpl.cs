@@ -109,11 +109,11 @@ namespace com.minonex.dim.impl
 			// The name is the identity key in the enclosing set's cache, so a blank or
 			// whitespace-only name is rejected here, as it is in setName and
 			// createEnvironmentVariable.
-			if ((System.Object) uuid == null || uuid.Trim().Length == 0)
+			if (uuid == null || uuid.Trim().Length == 0)
 				throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new System.String[]{node.getLocalName(), "name"}));
 			// An empty value is accepted; only a missing "value" child fails. This matches
 			// setValue, which rejects null but not "".
-			if ((System.Object) val == null)
+			if (val == null)
 				throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.missingChild", new System.String[]{node.getLocalName(), "value"}));
 			// The name and value are applied only after both checks pass, so a failed parse never
 			// leaves a half-set name and value.
@@ -131,7 +131,7 @@ namespace com.minonex.dim.impl
 			java.lang.Throwable throwable;
 			try
 			{
-				if ((System.Object) name == null || name.Trim().Length == 0)
+				if (name == null || name.Trim().Length == 0)
 					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.String[]{"name"}));
 				// Setting the same name again is a no-op, so an object never collides with its own
 				// key.
@@ -164,7 +164,7 @@ namespace com.minonex.dim.impl
 			java.lang.Throwable throwable;
 			try
 			{
-				if ((System.Object) value == null)
+				if (value == null)
 					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"value"}));
 				this.value = value;
 			}

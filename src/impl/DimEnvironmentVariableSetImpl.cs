@@ -35,7 +35,7 @@ namespace com.minonex.dim.impl
             [JavaFlags(0x4)]
             public override System.String obtainRawIdentifier(System.Object obj)
             {
-                return ((com.minonex.dim.IDimEnvironmentVariable)((System.Object)obj)).getName();
+                return ((com.minonex.dim.IDimEnvironmentVariable)obj).getName();
             }
 
             [JavaFlags(0x4)]
@@ -51,7 +51,7 @@ namespace com.minonex.dim.impl
                 // Calling getClass on the null reference forces a NullPointerException for a null
                 // enclosing instance.
                 if (enclosing == null)
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object) enclosing);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(enclosing);
             }
         }
 
@@ -104,7 +104,7 @@ namespace com.minonex.dim.impl
 				System.String value = attrib.getValue();
 				// An associatedFile attribute that is present but blank is an error rather than
 				// being read as "no file".
-				if ((System.Object) value == null || value.Trim().Length == 0)
+				if (value == null || value.Trim().Length == 0)
 					throw new com.minonex.dim.factory.DimParseException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.emptyAttribute", new System.String[]{getElementName(), "associatedFile"}));
 				// During parsing only the refId is known, so the reference is queued and the file
 				// object is resolved later through getAssociatedFileInternal.
@@ -120,7 +120,7 @@ namespace com.minonex.dim.impl
 			// Unrecognised child elements are left to the base class.
 			base.parseChildNode(node);
 			System.String localName = node.getLocalName();
-			if ((System.Object) localName != null && localName.Equals("environmentVariable"))
+			if (localName != null && localName.Equals("environmentVariable"))
 			{
 				// The variable is parsed fully before it is stored, because the cache key is its
 				// name.
@@ -169,7 +169,7 @@ namespace com.minonex.dim.impl
 				System.String fileRefId = file.getRefId();
 				// A file with no refId gets a fresh one, because the association is stored and
 				// written by refId.
-				if ((System.Object) fileRefId == null || fileRefId.Trim().Length == 0)
+				if (fileRefId == null || fileRefId.Trim().Length == 0)
 					file.setRefId(com.minonex.dim.util.ReferenceUtil.getReferenceUtil().createReferenceId());
 				DimFileCache cache = getFileCache();
 				IDimFile existing = getAssociatedFileInternal();
@@ -217,7 +217,7 @@ namespace com.minonex.dim.impl
 				{
 					com.minonex.dim.IDimFile currFile = refs[i];
 					System.String currFileRefId = currFile.getRefId();
-					if ((System.Object) currFileRefId != null && currFileRefId.Equals(associatedFileRefId))
+					if (currFileRefId != null && currFileRefId.Equals(associatedFileRefId))
 						this.associatedFile = currFile;
 				}
 			}
@@ -253,9 +253,9 @@ namespace com.minonex.dim.impl
 			java.lang.Throwable throwable;
 			try
 			{
-				if ((System.Object) name == null || name.Trim().Length == 0)
+				if (name == null || name.Trim().Length == 0)
 					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.String[]{"name"}));
-				if ((System.Object) value == null)
+				if (value == null)
 					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.null", new System.String[]{"value"}));
 				DimEnvironmentVariableImpl newVar = new DimEnvironmentVariableImpl(name, value, getDimImpl(), this);
 				// store throws DuplicateKeyException when the name is already used, and then the
@@ -297,7 +297,7 @@ namespace com.minonex.dim.impl
 			java.lang.Throwable throwable;
 			try
 			{
-				if ((System.Object) name == null || name.Trim().Length == 0)
+				if (name == null || name.Trim().Length == 0)
 					throw new java.lang.IllegalArgumentException(com.minonex.dim.impl.LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new System.String[]{"name"}));
 				return (com.minonex.dim.IDimEnvironmentVariable)this.variableCache.retrieve(name);
 			}
@@ -375,7 +375,7 @@ namespace com.minonex.dim.impl
 			java.util.Enumeration envVariables = this.variableCache.elements();
 			while (envVariables.hasMoreElements())
 			{
-				com.minonex.dim.impl.DimEnvironmentVariableImpl var = (com.minonex.dim.impl.DimEnvironmentVariableImpl) ((System.Object) envVariables.nextElement());
+				com.minonex.dim.impl.DimEnvironmentVariableImpl var = (com.minonex.dim.impl.DimEnvironmentVariableImpl) envVariables.nextElement();
 				writer.writeStartElement("environmentVariable");
 				var.write(writer);
 				writer.writeEndElement();

@@ -246,7 +246,7 @@ namespace com.minonex.dim.impl
 			// The flag is always written, even when it holds the default, while the other parts
 			// are optional.
 			writer.writeRequiredAttributeBoolean("useExistingAttributes", this.useExistingAttributes);
-			if ((object)this.fileType != (object)DimFileAttributesImpl.DEFAULT_FILE_TYPE_VALUE)
+			if (this.fileType != DimFileAttributesImpl.DEFAULT_FILE_TYPE_VALUE)
 			{
 				writer.writeStartElement("fileType");
 				writer.writeString(this.fileType.getXmlString());

@@ -268,7 +268,7 @@ namespace com.minonex.dim.impl
 		{
 			// Reference comparison works because the enumeration values are shared static
 			// instances.
-			if ((object)executePermissionsType == (object)DEFAULT_EXECUTE_PERMISSIONS_TYPE_VALUE && (object)appProtectionType == (object)DEFAULT_APPLICATION_PROTECTION_TYPE_VALUE && appMappingCache.isEmpty())
+			if (executePermissionsType == DEFAULT_EXECUTE_PERMISSIONS_TYPE_VALUE && appProtectionType == DEFAULT_APPLICATION_PROTECTION_TYPE_VALUE && appMappingCache.isEmpty())
 			{
 				return false;
 			}

@@ -232,7 +232,7 @@ namespace com.minonex.dim.impl {
         public virtual void addDefaultDocument(String name) {
             java.lang.Throwable throwable;
             try {
-                if ((object) name == null) throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[] {
+                if (name == null) throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[] {
                     "name"
                 }));
                 if (name.Trim().Length == 0) throw new java.lang.IllegalArgumentException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "invalidParameter.empty", new String[] {

@@ -42,7 +42,7 @@ namespace com.minonex.dim.impl {
                 DimIISVirtualDirectoryImpl impl = new DimIISVirtualDirectoryImpl(this.getDimImpl(), this);
                 impl.parse(node);
                 try {
-                    this.virtualDirectoryCache.store((Object) impl);
+                    this.virtualDirectoryCache.store(impl);
                 }
                 catch (DuplicateKeyException e) {
                     DuplicateKeyException duplicateKeyException;
@@ -87,7 +87,7 @@ namespace com.minonex.dim.impl {
                     "targetLocation"
                 }));
                 impl = new DimIISVirtualDirectoryImpl(name, targetLocation, this.getDimImpl(), this);
-                this.virtualDirectoryCache.store((Object) impl);
+                this.virtualDirectoryCache.store(impl);
                 return impl;
             }
             catch(Exception e) {
@@ -121,7 +121,7 @@ namespace com.minonex.dim.impl {
                 // is ignored.
                 if (virtualDirectory != null) {
                     ((DimIISVirtualDirectoryImpl) virtualDirectory).validateDeletion();
-                    this.virtualDirectoryCache.remove((Object) virtualDirectory);
+                    this.virtualDirectoryCache.remove(virtualDirectory);
                     ((DimIISVirtualDirectoryImpl) virtualDirectory).delete();
                 }
             }

@@ -70,7 +70,7 @@ namespace com.minonex.dim.impl
 				// Touching a null owner throws at once, so a cache is never built without its set.
 				if (owner == null)
 				{
-					((System.Object) owner).GetType();
+					owner.GetType();
 				}
 			}
 		}

@@ -46,7 +46,7 @@ namespace com.minonex.dim.impl
 			string attributeName = attrib.getLocalName();
 			// Only the operationType attribute is handled here. Every other attribute is left to
 			// the base call above, so unknown names pass through silently at this level.
-			if ((object) attributeName != null && StringImpl.equals(attributeName, "operationType"))
+			if (attributeName != null && StringImpl.equals(attributeName, "operationType"))
 			{
 				string attributeValue = attrib.getValue();
 				// The value must exactly equal one of the two enum XML strings. Anything else,

@@ -461,7 +461,7 @@ public class DimWindowsServiceImpl : AbstractDimFileSet, IDimWindowsService
             // The guard compares object identity, not equality, so only the very instance held as
             // this service's executable is refused; a different object with the same content goes
             // on to deleteFileInternal.
-            if (file != null && (object) file == (object) getWindowsServiceFileInternal())
+            if (file != null && file == getWindowsServiceFileInternal())
                 throw new DimException(
                LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources",
 			    											 "DimWindowsServiceImpl.deleteError.winServiceFile"));
